@@ -1,0 +1,180 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class AkCanvasScaler : MonoBehaviour
+{
+	private float wmult;
+	private float hmult;
+	private float usedmult;
+
+	private float oldHighest;
+	private float oldLowest;
+	private float newHighest;
+	private float newLowest;
+
+	private float highGapPercent;
+	private float lowGapPercent;
+
+	private float topVar;
+	private float bottomVar;
+
+	public UiScaleMode UI_SCALE_MODE;
+
+	public Vector2 referenceResolution;
+
+	public virtual void Awake()
+	{
+
+		wmult = Screen.width / referenceResolution.x;
+		hmult = Screen.height / referenceResolution.y;
+		if (UI_SCALE_MODE == UiScaleMode.MatchWidth)
+		{
+			usedmult = wmult;
+			hmult = wmult;
+		}
+		else if (UI_SCALE_MODE == UiScaleMode.MatchHeight)
+		{
+			usedmult = hmult;
+			wmult = hmult;
+		}
+		else if (UI_SCALE_MODE == UiScaleMode.Stretch)
+		{
+			//do nothing (just skip the if-statement)
+		}
+		// Determine highest and lowest elements, and if they fit on the screen
+		// Elements should be parented directly to...
+		// "CanvasScaler" object (with visible elements only)
+		// This can be contain other elements, but shouldn't be buried within them
+		for (int i = 0; i < transform.GetChildCount(); i++)
+		{
+			RectTransform childWithRect = (RectTransform)transform.GetChild(i);
+
+			Vector2 useSize = new Vector2(childWithRect.sizeDelta.x * childWithRect.localScale.x, childWithRect.sizeDelta.y * childWithRect.localScale.y);
+				
+			if (transform.GetChild(i).active == true)
+			{
+				if (UI_SCALE_MODE == UiScaleMode.MatchWidth)
+				{
+					if (oldHighest < childWithRect.anchoredPosition.y + useSize.y / 2)
+						oldHighest = childWithRect.anchoredPosition.y + useSize.y / 2;
+					if (oldLowest > childWithRect.anchoredPosition.y - useSize.y / 2)
+						oldLowest = childWithRect.anchoredPosition.y - useSize.y / 2;
+				}
+				else if (UI_SCALE_MODE == UiScaleMode.MatchHeight)
+				{
+					if (oldHighest < childWithRect.anchoredPosition.x + useSize.x / 2)
+						oldHighest = childWithRect.anchoredPosition.x + useSize.x / 2;
+					if (oldLowest > childWithRect.anchoredPosition.x - useSize.x / 2)
+						oldLowest = childWithRect.anchoredPosition.x - useSize.x / 2;
+				}
+						
+			}
+
+			float temp;
+			Vector2 FirstVector = childWithRect.anchoredPosition;
+			FirstVector.x = temp = childWithRect.anchoredPosition.x * wmult;
+			Vector2 temp1;
+			childWithRect.anchoredPosition = temp1 = FirstVector;
+			float temp2;
+			Vector2 set = childWithRect.anchoredPosition;
+			set.y = temp2 = childWithRect.anchoredPosition.y * hmult;
+			Vector2 temp3;
+			childWithRect.anchoredPosition = temp3 = set;
+			childWithRect.localScale = new Vector3(childWithRect.localScale.x * wmult, childWithRect.localScale.y * hmult, childWithRect.localScale.z);
+			// Determine highest and lowest elements, and measure the
+			// heights off of them
+			if (transform.GetChild(i).active == true)
+			{
+				if (UI_SCALE_MODE == UiScaleMode.MatchWidth)
+				{
+					if (newHighest < childWithRect.anchoredPosition.y + useSize.y * usedmult / 2)
+						newHighest = childWithRect.anchoredPosition.y + useSize.y * usedmult / 2;
+					if (newLowest > childWithRect.anchoredPosition.y - useSize.y * usedmult / 2)
+						newLowest = childWithRect.anchoredPosition.y - useSize.y * usedmult / 2;
+				}
+				else if (UI_SCALE_MODE == UiScaleMode.MatchHeight)
+				{
+					if (newHighest < childWithRect.anchoredPosition.x + useSize.x * usedmult / 2)
+						newHighest = childWithRect.anchoredPosition.x + useSize.x * usedmult / 2;
+					if (newLowest > childWithRect.anchoredPosition.x - useSize.x * usedmult / 2)
+						newLowest = childWithRect.anchoredPosition.x - useSize.x * usedmult / 2;
+				}
+
+						
+			}
+		}// Now, determine if we need to make changes
+
+		if (UI_SCALE_MODE == UiScaleMode.MatchWidth)
+		{
+			highGapPercent = oldHighest / (referenceResolution.y * 0.5f);
+			lowGapPercent = -oldLowest / (referenceResolution.y * 0.5f);
+                  
+			topVar = Screen.height * highGapPercent / 2 - newHighest;
+			bottomVar = -(Screen.height * lowGapPercent / 2) - newLowest;
+		}
+		else if (UI_SCALE_MODE == UiScaleMode.MatchHeight)
+		{
+			highGapPercent = oldHighest / (referenceResolution.x * 0.5f);
+			lowGapPercent = -oldLowest / (referenceResolution.x * 0.5f);
+                  
+			topVar = Screen.width * highGapPercent / 2 - newHighest;
+			bottomVar = -(Screen.width * lowGapPercent / 2) - newLowest;
+		}
+
+		// This pushes the Rect transform of the child objects apart
+		for (int i = 0; i < transform.GetChildCount(); i++)
+		{
+			RectTransform childWithRect = (RectTransform)transform.GetChild(i);
+
+			if (UI_SCALE_MODE == UiScaleMode.MatchWidth)
+			{
+				if (childWithRect.anchoredPosition.y > 0)
+				{
+					float temp4;
+					float y = temp4 = childWithRect.anchoredPosition.y + topVar;
+					Vector2 temp5;
+					Vector2 firstv = temp5 = childWithRect.anchoredPosition;
+					float temp6;
+					firstv.y = temp6 = y;
+					Vector2 temp7;
+					childWithRect.anchoredPosition = temp7 = firstv;
+				}
+				if (childWithRect.anchoredPosition.y < 0)
+				{
+					float temp8;
+					float y = temp8 = childWithRect.anchoredPosition.y + bottomVar;
+					Vector2 temp9;
+					Vector2 set = temp9 = childWithRect.anchoredPosition;
+					float temp10;
+					set.y = temp10 = y;
+					Vector2 temp11;
+					childWithRect.anchoredPosition = temp11 = set;
+				}
+			}
+			else if (UI_SCALE_MODE == UiScaleMode.MatchHeight)
+			{
+				float temp12;
+				float x = temp12 = childWithRect.anchoredPosition.x + topVar;
+				Vector2 temp13;
+				Vector2 firstv = temp13 = childWithRect.anchoredPosition;
+				float temp14;
+				firstv.x = temp14 = x;
+				Vector2 temp15;
+				childWithRect.anchoredPosition = temp15 = firstv;
+				float temp16;
+				x = temp16 = childWithRect.anchoredPosition.x + bottomVar;
+				Vector2 temp17;
+				Vector2 set = temp17 = childWithRect.anchoredPosition;
+				float temp18;
+				set.x = temp18 = x;
+				Vector2 temp19;
+				childWithRect.anchoredPosition = temp19 = set;
+			}
+		}
+	}
+
+	public virtual void Main()
+	{
+	}
+}

@@ -1,0 +1,10 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class MainMenuScript : MonoBehaviour
+{
+	public virtual void  Main()
+	{
+	}
+}
