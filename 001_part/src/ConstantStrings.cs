@@ -124,35 +124,35 @@ public class ConstantStrings : UnityEngine.MonoBehaviour
 		public static void setLanguageStrings (int lang)
 		{
 			if (lang == 0) {
-				Constant_Strings_English cse = new Constant_Strings_English ();
+				ConstantStrings_English cse = new ConstantStrings_English ();
 				cse.setLangStrings ();
 			} else {
 				if (lang == 1) {
-					Constant_Strings_French csf = new Constant_Strings_French ();
+					ConstantStrings_French csf = new ConstantStrings_French ();
 					csf.setLangStrings ();
 				} else {
 					if (lang == 2) {
-						Constant_Strings_German csg = new Constant_Strings_German ();
+						ConstantStrings_German csg = new ConstantStrings_German ();
 						csg.setLangStrings ();
 					} else {
 						if (lang == 3) {
-							Constant_Strings_Dansk csd = new Constant_Strings_Dansk ();
+							ConstantStrings_Dansk csd = new ConstantStrings_Dansk ();
 							csd.setLangStrings ();
 						} else {
 							if (lang == 4) {
-								Constant_Strings_Dutch csdu = new Constant_Strings_Dutch ();
+								ConstantStrings_Dutch csdu = new ConstantStrings_Dutch ();
 								csdu.setLangStrings ();
 							} else {
 								if (lang == 5) {
-									Constant_Strings_Italian csi = new Constant_Strings_Italian ();
+									ConstantStrings_Italian csi = new ConstantStrings_Italian ();
 									csi.setLangStrings ();
 								} else {
 									if (lang == 6) {
-										Constant_Strings_Spanish css = new Constant_Strings_Spanish ();
+										ConstantStrings_Spanish css = new ConstantStrings_Spanish ();
 										css.setLangStrings ();
 									} else {
 										if (lang == 7) {
-											Constant_Strings_Portuguese csp = new Constant_Strings_Portuguese ();
+											ConstantStrings_Portuguese csp = new ConstantStrings_Portuguese ();
 											csp.setLangStrings ();
 										}
 									}

@@ -57,6 +57,18 @@ public class Constant_Init : UnityEngine.MonoBehaviour
 		[System.NonSerialized]
 		public static int LevelSelection = (int)1;
 	
+		public class states
+		{
+			public const int running = (int)0;
+			public const int playerHit = (int)(-50);
+			public const int respawn = (int)(-100);
+		}
+	
+		public class challenge
+		{
+			public const int npcBikeKnockOut = (int)23;
+		}
+	
 		public virtual void Main ()
 		{
 		

@@ -96,7 +96,7 @@ GameOver
 		}
 		timeTaken.text = string.Empty + (ConstantStrings.TIME_TAKEN) + ": " + mins + ":" + secs
 			+ ":" + monoSecs;
-		totalMilliSeconds = (PlayerPrefs.GetInt("bestTime_" + (Constant_Init.LevelSelection - 1)));
+		totalMilliSeconds = (PlayerPrefs.GetInt("bestTime_" + Constant_Init.LevelSelection));
 		secondsTemp = ((totalMilliSeconds) / 100);
 		mins = string.Empty + (((secondsTemp) / 60));
 		secs = string.Empty + (((secondsTemp) % 60));
@@ -162,7 +162,7 @@ GameOver
 				star_3.localScale = new Vector3(5,5,5);
 				iTween.ScaleTo(star_3.gameObject,iTween.Hash("scale",new Vector3(1.1f,1) ,"time",0.25f,"easetype",iTween.EaseType.easeInSine,"oncomplete","vibrateSelf","oncompletetarget",this.gameObject));
 			}
-			if ((Monitor.timeTaken) == (PlayerPrefs.GetInt("bestTime_" + (Constant_Init.LevelSelection - 1)))) {
+			if ((Monitor.timeTaken) == (PlayerPrefs.GetInt("bestTime_" + Constant_Init.LevelSelection))) {
 				yield return new WaitForSeconds (0.7f);
 				bestTimeBadge.localScale = new Vector3(5,5,5);
 				iTween.ScaleTo(bestTimeBadge.gameObject,iTween.Hash("scale",new Vector3(1.1f,1) ,"time",0.25f,"easetype",iTween.EaseType.easeInSine,"oncomplete","vibrateSelf","oncompletetarget",this.gameObject));

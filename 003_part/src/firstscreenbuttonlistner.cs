@@ -245,7 +245,7 @@ public GameObject CharacterColorGameObject;
 		italy = GameObject.Find("italy").GetComponent(typeof(GUITexture)) as GUITexture;
 		spain = GameObject.Find("spain").GetComponent(typeof(GUITexture)) as GUITexture;
 		portuguese = GameObject.Find("portuguese").GetComponent(typeof(GUITexture)) as GUITexture;
-		selectedLang = GameObject.Find("selectedLang").GetComponent(typeof(GUITexture)) as GUITexture;
+		this.selectedLang = GameObject.Find("selectedLang").GetComponent(typeof(GUITexture)) as GUITexture;
 		
 		LoadingScreen = GameObject.Find("LoadingScreen").GetComponent(typeof(GUITexture)) as GUITexture;
 		LOADING_TEXT = GameObject.Find("LOADING_TEXT").GetComponent(typeof(GUIText)) as GUIText;
@@ -378,7 +378,7 @@ public GameObject CharacterColorGameObject;
 		CharacterRightButton.enabled = false;
 		BackButton_CarDisplay.enabled = false;
 		SELECT_CAR_TEXT.enabled =false;
-		selectedLang.enabled = false;
+		this.selectedLang.enabled = false;
 		
 		levelallowed[0] = true;
 		levelallowed[1] = false;

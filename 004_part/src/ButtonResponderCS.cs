@@ -4,7 +4,7 @@
  */
 using UnityEngine;
 
-public class ButtonResponderCS : ButtonListener
+public class ButtonResponderCS : ButtonListenerCS
 {
 
 	public int buttonNumber;

@@ -7,7 +7,7 @@
  */
 using UnityEngine;
 
-public class Constant_Strings_Spanish : MonoBehaviour {
+public class ConstantStrings_Spanish : MonoBehaviour {
 
 	/// <summary>
 	/// These are static, so all instances share them and only these initializers set them; Unity
@@ -128,7 +128,7 @@ public class Constant_Strings_Spanish : MonoBehaviour {
 	/// Runs after the field initializers. It repeats the private strings unchanged and swaps the
 	/// public fields from English to Spanish, touching no Unity API.
 	/// </summary>
-	public Constant_Strings_Spanish()
+	public ConstantStrings_Spanish()
 	{
 		 SelectArea  = "seleccionar zona  ";
 		 crashed  = "Crashed ";

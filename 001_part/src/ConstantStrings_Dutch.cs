@@ -1,136 +1,153 @@
 using UnityEngine;
 using Boo.Lang;
 
-public class Constant_Strings_Dansk : MonoBehaviour
+public class ConstantStrings_Dutch : MonoBehaviour
 {
-
     string SelectArea =
-		"Vælg område  ";
+		"kiezen gebied  ";
     string crashed =
 		"Crashed  ";
     string ParkedSuccessfully =
-		"parkeret Succesfuld ";
+		"geparkeerde geslaagd  ";
     string youLoose =
-		"du Loose prøve igen ";
+		"u los proberen  weer ";
     string TimeUp =
 		"TimeUp ";
     string LevelCompleted =
-		"Level Afsluttet  ";
-    string Area = "område  ";
-    string Level = "Level ";
+		"niveau voltooid  ";
+    string Area = "gebied  ";
+    string Level = "niveau  ";
     string TiltControl =
-		" Tilt kontrol  ";
+		"kantelen controle ";
     string TouchControl =
-		" Touch kontrol  ";
+		" aanraken controle ";
     string selectLevel =
-		" Vælg  Level ";
+		" kiezen niveau  ";
     string HelpText_1 =
-		"Hold at bremse køretøjet";
+		"Houd Om af te remmen";
     // Hold to slow down MyVehicle
     string HelpText_2 =
-		"Tilt din enhed til Steer venstre og Right ";
+		"kantelen uw apparaat naar sturen links en Rechts";
     // Tilt your Device to steer left and right
     string HelpText_3 =
-		"Skift gare til Flyt fremad eller Reverse ";
+		"verandering Gare aan verhuizing vooruit of Reverse";
     // Change Gear To Move Forward or Reverse
     string HelpText_4 =
-		"Touch Controls Hjælp ";
+		"aanraken controls Help ";
     // Touch Controls Help
     string HelpText_5 =
-		"Hold for Rear View";
+		"Houd Voor Rear View";
     // Hold For Rear View
     string HelpText_6 =
-		"Klik for at hoppe";
+		"Klik hier om te springen";
     // Touch To Jump
     string HelpText_7 =
-		"Touch knap til styre venstre og højre ";
+		"aanraken knop aan sturen links en rechts ";
     // Touch buttom to steer left and right.
     string Pause_String =
-		"spil sat på pause ";
+		"spel gepauzeerd ";
     string GameOver =
-		"spil løbet ";
+		" spel over ";
     string selectLanguage =
-		"Vælg sprog ";
+		"kiezen taal ";
     string BestTime =
-		"Bedste tid  ";
+		"best tijd  ";
     string TimeTaken =
-		"tid taget ";
+		"tijd ingenomen ";
 
     //CONSTANT VALUES FOR STRINGS
     // Please assign your game related strings to these values.
-    public static string WINNER =
-		"vinder";
-    public static string LOOSER =
-		"du taber";
-    public static string FIRST_PLACE =
-		"Position 1.";
-    public static string SECOND_PLACE =
-		"Position 2.";
-    public static string THIRD_PLACE =
-		"Position 3.";
-    public static string TRY_NEXT_TIME =
-		"prøv igen, du kan gøre det";
-    public static string RETRY =
-		"Prøv igen"; // Retry
-    public static string RESUME =
-		"fortsætte";
+    public string WINNER =
+		"Winnaar";
+    // Winner
+    public string LOOSER =
+		"-Je verliest-";
+    // You're Losing
+    public string FIRST_PLACE =
+		"1e plaats";
+    // 1st Place
+    public string SECOND_PLACE =
+		"2e plaats";
+    // 2nd Place
+    public string THIRD_PLACE =
+		"3e plaats";
+    // 3rd Place
+    public string TRY_NEXT_TIME =
+		"Probeer het opnieuw je het kunt doen";
+    // Try Again You can do it !
+    public string RETRY =
+		"Opnieuw proberen";
+    // Retry
+    public string RESUME =
+		"Hervatten";
     // Continue
-    public static string RESTART =
-		"genstart"; // Restart
-    public static string NEXT_LEVEL =
-		"næste \nniveau"; // Next Level
-    public static string MAIN_MENU =
-		"hovedskærm"; // Main Screen
-    public static string PAUSED =
-		"sat på pause"; // Paused
-    public static string SPEED =
-		"hastighed"; // Speed
-    public static string KM_HR =
-		"km/t";
+    public string RESTART =
+		"Opnieuw te starten";
+    // Restart
+    public string NEXT_LEVEL =
+		"Volgende niveau";
+    // Next Level
+    public string MAIN_MENU =
+		"Hoofdscherm";
+    // Main Screen
+    public string PAUSED =
+		"Gepauzeerd";
+    // Paused
+    public string SPEED =
+		"Snelheid";
+    // Speed
+    public string KM_HR =
+		"km/uur";
     // km/hr
-    public static string POSITION =
-		"Pos"; // Pos
-    public static string LAP =
-		"Skødet"; // Lap
-    public static string TOUCH_TO_START =
-		"Tryk for at starte";
+    public string POSITION =
+		"POS";
+    // Pos
+    public string LAP =
+		"Ronde";
+    // Lap
+    public string TOUCH_TO_START =
+		"Tikken om te beginnen";
     // Touch To Start
 
     public static string LEVEL_LOCKED =
-		"stadium låst!";
+		"stadium op slot!";
     public static string COMPLETE_PREVIOUS =
-		"fuldføre tidligere faser for\nat låse denne fase.";
+		"voltooien vorige fasen om deze \nstage te openen.";
     public static string STAGE_UNREVEALED =
-		"fase unrevealed!";
+		"stadium unrevealed!";
     public static string UNLOCK_PREVIOUS =
-		"låse foregående etape til at afsløre\ndenne fase.";
+		"ontgrendelen vorige fase om dit \nstadium te onthullen.";
     public static string TIME_TAKEN =
-		"tid, det tager";
+		"tijd genomen";
     public static string BEST_TIME =
-		"bedste tid";
+		"beste tijd";
     public static string PREVIOUS_BEST_TIME =
-		"Forrige Bedste tid";
+		"Vorige Beste tijd";
     public static string LAP_COUNT =
-		"lap tæller";
+		"lap telling";
     public static string WRONG_WAY =
-		"forkerte vej";
+		"verkeerde richting";
     public static string LOADING =
-		"lastning";
+		"het laden";
     public static string CRASH_COUNT =
-		"nedbrud tæller";
+		"crash count";
     public static string OVERTAKE_COUNT =
-		"overhale tæller";
+		"inhalen count";
     public static string ENEMIES_CRASHED =
-		"fjender styrtede"; // Enemies Crashed
+		"vijanden crashte";
+    // Enemies Crashed
     public static string NUMBER_ONE_DURATION =
-		"nummer et varighed"; // Number One Duration
+		"nummer een duur";
+    // Number One Duration
     public static string SKID_DURATION =
-		"udskridning varighed";
+		"skid duur";
     // Skid Duration
     public static string SEC =
-		"sec"; // Sec
+		"sec";
+    // Sec
     public static string TOTAL_STATISTICS =
-		"samlede statistik";
+		"totaal Statistieken";
+
     // Total Statistics
 
     public void setLangStrings()

@@ -8,7 +8,7 @@
  */
 using UnityEngine;
 
-public class Constant_Strings_Portuguese : MonoBehaviour {
+public class ConstantStrings_Portuguese : MonoBehaviour {
 	
 	/// <summary>
 	/// The public statics belong to the type, not to an instance, so every copy of this component
@@ -144,7 +144,7 @@ public class Constant_Strings_Portuguese : MonoBehaviour {
 	/// overwrites the private strings with identical text; it touches only plain strings and no
 	/// Unity API.
 	/// </summary>
-	public Constant_Strings_Portuguese()
+	public ConstantStrings_Portuguese()
 	{
 		SelectArea = "selecionar área  ";
 		crashed = "Crashed "; 

@@ -10,7 +10,7 @@ using System;
 using UnityEngine;
 
 [Serializable]
-public class Constant_Strings_Italian : MonoBehaviour
+public class ConstantStrings_Italian : MonoBehaviour
 	{
 		/// <summary>
 		/// Unity does not serialize these private fields, so the values copied are always these

@@ -1,153 +1,136 @@
 using UnityEngine;
 using Boo.Lang;
 
-public class Constant_Strings_Dutch : MonoBehaviour
+public class ConstantStrings_Dansk : MonoBehaviour
 {
+
     string SelectArea =
-		"kiezen gebied  ";
+		"Vælg område  ";
     string crashed =
 		"Crashed  ";
     string ParkedSuccessfully =
-		"geparkeerde geslaagd  ";
+		"parkeret Succesfuld ";
     string youLoose =
-		"u los proberen  weer ";
+		"du Loose prøve igen ";
     string TimeUp =
 		"TimeUp ";
     string LevelCompleted =
-		"niveau voltooid  ";
-    string Area = "gebied  ";
-    string Level = "niveau  ";
+		"Level Afsluttet  ";
+    string Area = "område  ";
+    string Level = "Level ";
     string TiltControl =
-		"kantelen controle ";
+		" Tilt kontrol  ";
     string TouchControl =
-		" aanraken controle ";
+		" Touch kontrol  ";
     string selectLevel =
-		" kiezen niveau  ";
+		" Vælg  Level ";
     string HelpText_1 =
-		"Houd Om af te remmen";
+		"Hold at bremse køretøjet";
     // Hold to slow down MyVehicle
     string HelpText_2 =
-		"kantelen uw apparaat naar sturen links en Rechts";
+		"Tilt din enhed til Steer venstre og Right ";
     // Tilt your Device to steer left and right
     string HelpText_3 =
-		"verandering Gare aan verhuizing vooruit of Reverse";
+		"Skift gare til Flyt fremad eller Reverse ";
     // Change Gear To Move Forward or Reverse
     string HelpText_4 =
-		"aanraken controls Help ";
+		"Touch Controls Hjælp ";
     // Touch Controls Help
     string HelpText_5 =
-		"Houd Voor Rear View";
+		"Hold for Rear View";
     // Hold For Rear View
     string HelpText_6 =
-		"Klik hier om te springen";
+		"Klik for at hoppe";
     // Touch To Jump
     string HelpText_7 =
-		"aanraken knop aan sturen links en rechts ";
+		"Touch knap til styre venstre og højre ";
     // Touch buttom to steer left and right.
     string Pause_String =
-		"spel gepauzeerd ";
+		"spil sat på pause ";
     string GameOver =
-		" spel over ";
+		"spil løbet ";
     string selectLanguage =
-		"kiezen taal ";
+		"Vælg sprog ";
     string BestTime =
-		"best tijd  ";
+		"Bedste tid  ";
     string TimeTaken =
-		"tijd ingenomen ";
+		"tid taget ";
 
     //CONSTANT VALUES FOR STRINGS
     // Please assign your game related strings to these values.
-    public string WINNER =
-		"Winnaar";
-    // Winner
-    public string LOOSER =
-		"-Je verliest-";
-    // You're Losing
-    public string FIRST_PLACE =
-		"1e plaats";
-    // 1st Place
-    public string SECOND_PLACE =
-		"2e plaats";
-    // 2nd Place
-    public string THIRD_PLACE =
-		"3e plaats";
-    // 3rd Place
-    public string TRY_NEXT_TIME =
-		"Probeer het opnieuw je het kunt doen";
-    // Try Again You can do it !
-    public string RETRY =
-		"Opnieuw proberen";
-    // Retry
-    public string RESUME =
-		"Hervatten";
+    public static string WINNER =
+		"vinder";
+    public static string LOOSER =
+		"du taber";
+    public static string FIRST_PLACE =
+		"Position 1.";
+    public static string SECOND_PLACE =
+		"Position 2.";
+    public static string THIRD_PLACE =
+		"Position 3.";
+    public static string TRY_NEXT_TIME =
+		"prøv igen, du kan gøre det";
+    public static string RETRY =
+		"Prøv igen"; // Retry
+    public static string RESUME =
+		"fortsætte";
     // Continue
-    public string RESTART =
-		"Opnieuw te starten";
-    // Restart
-    public string NEXT_LEVEL =
-		"Volgende niveau";
-    // Next Level
-    public string MAIN_MENU =
-		"Hoofdscherm";
-    // Main Screen
-    public string PAUSED =
-		"Gepauzeerd";
-    // Paused
-    public string SPEED =
-		"Snelheid";
-    // Speed
-    public string KM_HR =
-		"km/uur";
+    public static string RESTART =
+		"genstart"; // Restart
+    public static string NEXT_LEVEL =
+		"næste \nniveau"; // Next Level
+    public static string MAIN_MENU =
+		"hovedskærm"; // Main Screen
+    public static string PAUSED =
+		"sat på pause"; // Paused
+    public static string SPEED =
+		"hastighed"; // Speed
+    public static string KM_HR =
+		"km/t";
     // km/hr
-    public string POSITION =
-		"POS";
-    // Pos
-    public string LAP =
-		"Ronde";
-    // Lap
-    public string TOUCH_TO_START =
-		"Tikken om te beginnen";
+    public static string POSITION =
+		"Pos"; // Pos
+    public static string LAP =
+		"Skødet"; // Lap
+    public static string TOUCH_TO_START =
+		"Tryk for at starte";
     // Touch To Start
 
     public static string LEVEL_LOCKED =
-		"stadium op slot!";
+		"stadium låst!";
     public static string COMPLETE_PREVIOUS =
-		"voltooien vorige fasen om deze \nstage te openen.";
+		"fuldføre tidligere faser for\nat låse denne fase.";
     public static string STAGE_UNREVEALED =
-		"stadium unrevealed!";
+		"fase unrevealed!";
     public static string UNLOCK_PREVIOUS =
-		"ontgrendelen vorige fase om dit \nstadium te onthullen.";
+		"låse foregående etape til at afsløre\ndenne fase.";
     public static string TIME_TAKEN =
-		"tijd genomen";
+		"tid, det tager";
     public static string BEST_TIME =
-		"beste tijd";
+		"bedste tid";
     public static string PREVIOUS_BEST_TIME =
-		"Vorige Beste tijd";
+		"Forrige Bedste tid";
     public static string LAP_COUNT =
-		"lap telling";
+		"lap tæller";
     public static string WRONG_WAY =
-		"verkeerde richting";
+		"forkerte vej";
     public static string LOADING =
-		"het laden";
+		"lastning";
     public static string CRASH_COUNT =
-		"crash count";
+		"nedbrud tæller";
     public static string OVERTAKE_COUNT =
-		"inhalen count";
+		"overhale tæller";
     public static string ENEMIES_CRASHED =
-		"vijanden crashte";
-    // Enemies Crashed
+		"fjender styrtede"; // Enemies Crashed
     public static string NUMBER_ONE_DURATION =
-		"nummer een duur";
-    // Number One Duration
+		"nummer et varighed"; // Number One Duration
     public static string SKID_DURATION =
-		"skid duur";
+		"udskridning varighed";
     // Skid Duration
     public static string SEC =
-		"sec";
-    // Sec
+		"sec"; // Sec
     public static string TOTAL_STATISTICS =
-		"totaal Statistieken";
-
+		"samlede statistik";
     // Total Statistics
 
     public void setLangStrings()

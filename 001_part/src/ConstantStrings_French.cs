@@ -11,7 +11,7 @@ using System;
 using UnityEngine;
 
 [Serializable]
-public class Constant_Strings_French : MonoBehaviour
+public class ConstantStrings_French : MonoBehaviour
 	{
 		/// <summary>
 		/// Unity does not save private fields that carry no serialization attribute, so the

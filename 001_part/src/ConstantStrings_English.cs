@@ -1,7 +1,7 @@
 using UnityEngine;
 using Boo.Lang;
 
-public class Constant_Strings_English : MonoBehaviour
+public class ConstantStrings_English : MonoBehaviour
 {
     string SelectArea =
 		"Select Area ";

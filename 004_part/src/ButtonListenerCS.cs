@@ -10,7 +10,7 @@
 using UnityEngine;
 using UnityEngine.UI;
 
-public class ButtonListener : MonoBehaviour {
+public class ButtonListenerCS : MonoBehaviour {
 	/// <summary>
 	/// Texture shown while the button is pressed, entered or held; when it is null the image keeps
 	/// its current texture for those events.
@@ -65,7 +65,7 @@ public class ButtonListener : MonoBehaviour {
 	private int mouseStatus;
 	
 	/// <summary>
-	/// Shared by every ButtonListener: set to 1 once a press starts on any of them, so dragging
+	/// Shared by every ButtonListenerCS: set to 1 once a press starts on any of them, so dragging
 	/// onto another button can enter it; cleared when no touches remain or Fire1 is released.
 	/// </summary>
 	private static int isSomeoneSelected;
