@@ -37,9 +37,11 @@ public enum MNDialogResult { RATED, REMIND, DECLINED }
 public class MobileNativeRateUs : UnionAssets.FLE.EventDispatcherBase
 {
 	public string title, message, appleId, androidAppUrl;
+	// The last pop-up shown, for the host to read.
+	public static MobileNativeRateUs shown;
 
 	public MobileNativeRateUs(string title, string message) { this.title = title; this.message = message; }
 	public void SetAppleId(string id) { appleId = id; }
 	public void SetAndroidAppUrl(string url) { androidAppUrl = url; }
-	public void Start() { dispatch("complete", (int)MNDialogResult.DECLINED); }
+	public void Start() { shown = this; dispatch("complete", (int)MNDialogResult.DECLINED); }
 }
