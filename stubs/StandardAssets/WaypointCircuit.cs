@@ -41,7 +41,7 @@ public class WaypointCircuit : MonoBehaviour
 			Vector3 a = waypoints[i % waypoints.Length].position;
 			Vector3 b = waypoints[(i + 1) % waypoints.Length].position;
 			float leg = Vector3.Distance(a, b);
-			if (dist <= leg || i >= waypoints.Length - 1)
+			if (dist < leg || i >= waypoints.Length - 1)
 				return new RoutePoint(Vector3.Lerp(a, b, leg > 0f ? dist / leg : 0f), (b - a).normalized);
 			dist -= leg;
 		}

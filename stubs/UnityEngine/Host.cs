@@ -108,12 +108,18 @@ namespace UnityEngine
 				any = false;
 				foreach (MonoBehaviour mb in Behaviours())
 				{
-					if (mb.started || !mb.awoken) continue;
+					if (mb.started || !mb.awoken || DestroyedThisFrame(mb)) continue;
 					mb.started = true;
 					any = true;
 					Invoke(mb, "Start", null);
 				}
 			}
+		}
+
+		// A component destroyed before its first frame never starts.
+		static bool DestroyedThisFrame(Component c)
+		{
+			return pendingDestroy.Any(p => p.Value <= Time.time && (p.Key == c || p.Key == c.gameObject));
 		}
 
 		static void Call(string message)
