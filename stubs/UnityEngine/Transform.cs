@@ -125,14 +125,22 @@ namespace UnityEngine
 		}
 	}
 
-	// anchoredPosition is the local x and y; sizeDelta is the rectangle's size.
+	// anchoredPosition is the local x and y measured from the anchor, the middle of the parent's
+	// rectangle, which lies off the parent's origin when the parent's pivot is not its middle;
+	// sizeDelta is the rectangle's size.
 	public class RectTransform : Transform
 	{
 		public Vector2 sizeDelta = new Vector2(100, 100);
+		public Vector2 pivot = new Vector2(0.5f, 0.5f);
 		public Vector2 anchoredPosition
 		{
-			get { return new Vector2(localPos.x, localPos.y); }
-			set { localPos = new Vector3(value.x, value.y, localPos.z); }
+			get { Vector2 a = Anchor(); return new Vector2(localPos.x - a.x, localPos.y - a.y); }
+			set { Vector2 a = Anchor(); localPos = new Vector3(value.x + a.x, value.y + a.y, localPos.z); }
+		}
+		Vector2 Anchor()
+		{
+			RectTransform p = parentTransform as RectTransform;
+			return p == null ? Vector2.zero : new Vector2((0.5f - p.pivot.x) * p.sizeDelta.x, (0.5f - p.pivot.y) * p.sizeDelta.y);
 		}
 	}
 }
