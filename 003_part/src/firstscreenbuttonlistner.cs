@@ -857,6 +857,12 @@ public GameObject CharacterColorGameObject;
 				}
 				else if (MoreAppButton.enabled == true && MoreAppButton.HitTest(touch.position))
 				{
+					DisableMenuScreenButtons();
+					AppStoreButton.enabled = true;
+					MoreAppBackButton.enabled = true;
+					MoreAppLeftButton.enabled = true;
+					MoreAppRightButton.enabled = true;
+					MoreAppScreen.enabled = true;
 					StartCoroutine(animateAppStoreButton());
 				}else if (BackButton_CarDisplay.enabled == true && BackButton_CarDisplay.HitTest(touch.position))
 				{
