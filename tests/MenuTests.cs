@@ -257,15 +257,6 @@ public class MenuTests : GameTest
 		return Add<ButtonResponderLanguage>(go, b => { b.buttonNumber = number; b.GlowButton = glow; b.textComponent = prompt; b.textures = Pics("flag", 8); });
 	}
 
-	static void Click(Vector3 at)
-	{
-		Input.mousePosition = at;
-		Input.SetButton("Fire1", true);
-		Frames(1);
-		Input.SetButton("Fire1", false);
-		Frames(1);
-	}
-
 	[Fact]
 	public void J15_UiLanguageButtonsPickTheLanguageAndOpenTheLanguageScene()
 	{
@@ -281,17 +272,17 @@ public class MenuTests : GameTest
 		Assert.Equal(" Ebene beendet ", ConstantScript.Texts[0]);
 
 		Monitor.alertStatus = 4; // an alert is showing: the buttons do not respond
-		Click(french.transform.position);
+		Click(french.transform.position.x, french.transform.position.y);
 		Assert.Equal(2, Constant_Init.SelectLanguage);
 		Monitor.alertStatus = 0;
-		Click(french.transform.position);
+		Click(french.transform.position.x, french.transform.position.y);
 		Assert.Equal(french.transform.position, glow.transform.position);
 		Assert.Equal(1, Constant_Init.SelectLanguage);
 		Assert.Equal(1, PlayerPrefs.GetInt("SelectedLang"));
 		Assert.Equal(" sélectionner la langue", prompt.text);
 		Assert.Equal("click", Assert.Single(MusicPlayingScript.source.oneShots).name);
 
-		Click(flag.transform.position);
+		Click(flag.transform.position.x, flag.transform.position.y);
 		Assert.Equal("Language", Application.loadedLevelName);
 		Assert.Equal(2, MusicPlayingScript.source.oneShots.Count);
 	}

@@ -187,15 +187,6 @@ public class RaceExtrasTests : GameTest
 		return go;
 	}
 
-	static void Click(float x)
-	{
-		Input.mousePosition = new Vector3(x, 240, 0);
-		Input.SetButton("Fire1", true);
-		Frames(1);
-		Input.SetButton("Fire1", false);
-		Frames(1);
-	}
-
 	[Fact]
 	public void J51_RestoreButtonsAskTheStoreToRestore()
 	{
@@ -218,9 +209,9 @@ public class RaceExtrasTests : GameTest
 		UiButton("Log", 4, 200);
 		UiButton("RestoreUI", 1, 600);
 		Frames(1);
-		Click(200);
+		Click(200, 240);
 		Assert.Equal(1, ISN_Singleton<IOSInAppPurchaseManager>.instance.restoreRequests);
-		Click(600);
+		Click(600, 240);
 		Assert.Equal(2, ISN_Singleton<IOSInAppPurchaseManager>.instance.restoreRequests);
 	}
 

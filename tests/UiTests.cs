@@ -42,12 +42,7 @@ public class UiTests : GameTest
 		Frames(1);
 	}
 
-	static void Click(float x, float y = 100)
-	{
-		Press(x, y);
-		Input.SetButton("Fire1", false);
-		Frames(1);
-	}
+	static void Click(float x) { Click(x, 100); }
 
 	static void Finger(float x, TouchPhase phase)
 	{
