@@ -326,7 +326,7 @@ public class ScreenCameraTests : GameTest
 		Seconds(1.9f);
 		Assert.Equal(1, parent.transform.childCount);
 		Seconds(0.2f);
-		Assert.Equal(new[] { "Waypoint_009", "Waypoint_010" }, parent.transform.Cast<Transform>().Select(t => t.name));
+		Assert.Equal(new[] { "Waypoint_009", "Waypoint_010" }, new[] { parent.transform.GetChild(0).name, parent.transform.GetChild(1).name });
 
 		Host.Send(parent, "OnDrawGizmos");
 		Assert.Equal(new[] { new Vector3(0, 0, -3), new Vector3(1, 0, 0), new Vector3(2, 0, 5) }, Gizmos.spheres.Select(s => s.Key));

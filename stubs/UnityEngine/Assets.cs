@@ -29,7 +29,6 @@ namespace UnityEngine
 		// Set by the host: whether a camera sees it.
 		public bool isVisible = true;
 		public Material material { get { return mats.Length > 0 ? mats[0] : null; } set { if (mats.Length == 0) mats = new Material[1]; mats[0] = value; } }
-		public Material sharedMaterial { get { return material; } set { material = value; } }
 		// As in the engine, reading gives a copy of the array; assigning replaces it.
 		public Material[] materials { get { return (Material[])mats.Clone(); } set { mats = (Material[])value.Clone(); } }
 	}
@@ -103,8 +102,6 @@ namespace UnityEngine
 	public class Camera : Behaviour
 	{
 		public float farClipPlane = 1000f;
-		public float nearClipPlane = 0.3f;
-		public float fieldOfView = 60f;
 		// The first active, enabled camera tagged MainCamera.
 		public static Camera main
 		{

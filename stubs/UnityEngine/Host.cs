@@ -206,13 +206,6 @@ namespace UnityEngine
 			return c;
 		}
 
-		internal static void StopCoroutines(MonoBehaviour owner, string methodName)
-		{
-			foreach (Coroutine c in coroutines)
-				if (c.owner == owner && (methodName == null || c.methodName == methodName)) c.done = true;
-			coroutines.RemoveAll(c => c.done);
-		}
-
 		// Runs the coroutine until it yields something to wait for, or ends.
 		static void Advance(Coroutine c)
 		{

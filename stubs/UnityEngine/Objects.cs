@@ -100,36 +100,28 @@ namespace UnityEngine
 			return null;
 		}
 		public Component[] GetComponents(Type type) { return components.Where(c => type.IsInstanceOfType(c) && !c.destroyed).ToArray(); }
-		public Component[] GetComponentsInChildren(Type type) { return GetComponentsInChildren(type, false); }
-		public Component[] GetComponentsInChildren(Type type, bool includeInactive)
+		public Component[] GetComponentsInChildren(Type type)
 		{
 			List<Component> found = new List<Component>();
-			Collect(transform, type, includeInactive, found);
+			Collect(transform, type, found);
 			return found.ToArray();
 		}
 		public T[] GetComponentsInChildren<T>() { return GetComponentsInChildren(typeof(T)).Cast<T>().ToArray(); }
-		static void Collect(Transform t, Type type, bool includeInactive, List<Component> found)
+		static void Collect(Transform t, Type type, List<Component> found)
 		{
-			if (!includeInactive && !t.gameObject.activeInHierarchy) return;
+			if (!t.gameObject.activeInHierarchy) return;
 			found.AddRange(t.gameObject.GetComponents(type));
-			foreach (Transform child in t.children.ToArray()) Collect(child, type, includeInactive, found);
+			foreach (Transform child in t.children.ToArray()) Collect(child, type, found);
 		}
 
 		public void SendMessage(string methodName) { Host.Send(this, methodName, null, true); }
 		public void SendMessage(string methodName, object value) { Host.Send(this, methodName, value, true); }
-		public void SendMessage(string methodName, object value, SendMessageOptions options) { Host.Send(this, methodName, value, options == SendMessageOptions.RequireReceiver); }
-		public void BroadcastMessage(string methodName, object value = null)
-		{
-			foreach (Transform t in GetComponentsInChildren(typeof(Transform))) Host.Send(t.gameObject, methodName, value, false);
-		}
 
 		public static GameObject Find(string name)
 		{
 			if (name.Contains("/")) name = name.Substring(name.LastIndexOf('/') + 1);
 			return Host.Objects.FirstOrDefault(g => g.name == name && g.activeInHierarchy);
 		}
-		public static GameObject FindWithTag(string tag) { return Host.Objects.FirstOrDefault(g => g.tag == tag && g.activeInHierarchy); }
-		public bool CompareTag(string t) { return tag == t; }
 
 		public GUITexture guiTexture { get { return GetComponent<GUITexture>(); } }
 		public GUIText guiText { get { return GetComponent<GUIText>(); } }
@@ -140,8 +132,6 @@ namespace UnityEngine
 		public Camera camera { get { return GetComponent<Camera>(); } }
 		public Collider collider { get { return GetComponent<Collider>(); } }
 	}
-
-	public enum SendMessageOptions { RequireReceiver, DontRequireReceiver }
 
 	public class Component : Object
 	{
@@ -163,7 +153,6 @@ namespace UnityEngine
 		public T[] GetComponentsInChildren<T>() { return gameObject.GetComponentsInChildren<T>(); }
 		public void SendMessage(string methodName) { gameObject.SendMessage(methodName); }
 		public void SendMessage(string methodName, object value) { gameObject.SendMessage(methodName, value); }
-		public bool CompareTag(string t) { return gameObject.tag == t; }
 
 		public GUITexture guiTexture { get { return gameObject.guiTexture; } }
 		public GUIText guiText { get { return gameObject.guiText; } }
@@ -206,12 +195,8 @@ namespace UnityEngine
 			MethodInfo m = Host.FindMethod(GetType(), methodName);
 			if (m == null) { Debug.LogError("Coroutine '" + methodName + "' couldn't be started!"); return null; }
 			object result = m.Invoke(this, m.GetParameters().Length == 1 ? new[] { value } : null);
-			Coroutine c = Host.StartCoroutine(this, result as IEnumerator);
-			if (c != null) c.methodName = methodName;
-			return c;
+			return Host.StartCoroutine(this, result as IEnumerator);
 		}
-		public void StopCoroutine(string methodName) { Host.StopCoroutines(this, methodName); }
-		public void StopAllCoroutines() { Host.StopCoroutines(this, null); }
 
 		public static void print(object message) { Debug.Log(message); }
 	}
@@ -225,7 +210,6 @@ namespace UnityEngine
 		internal object waitFor;
 		internal int lastFrame = -1;
 		internal bool done;
-		internal string methodName;
 	}
 
 	public sealed class WaitForSeconds : YieldInstruction

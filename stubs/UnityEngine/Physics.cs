@@ -5,7 +5,6 @@ namespace UnityEngine
 	public class Collider : Component
 	{
 		public bool enabled = true;
-		public bool isTrigger;
 	}
 
 	public struct ContactPoint
@@ -27,16 +26,13 @@ namespace UnityEngine
 	public class Rigidbody : Component
 	{
 		public Vector3 velocity;
-		public Vector3 angularVelocity;
 		public bool isKinematic;
-		public float mass = 1f;
 	}
 
 	public struct WheelHit
 	{
 		public Vector3 point;
 		public Vector3 normal;
-		public float forwardSlip;
 		public float sidewaysSlip;
 	}
 
@@ -46,8 +42,6 @@ namespace UnityEngine
 		public float radius = 0.5f;
 		public float suspensionDistance = 0.1f;
 		public float steerAngle;
-		public float motorTorque;
-		public float brakeTorque;
 		public float rpm;
 		// Set by the host: whether the wheel touches ground, and the contact it reports.
 		public bool isGrounded;

@@ -10,21 +10,18 @@ namespace UnityEngine
 		static float frameDelta;
 		internal static bool inFixedStep;
 		public static float time { get; private set; }
-		public static float unscaledTime { get; private set; }
 		public static float timeScale = 1f;
 		public static float fixedDeltaTime = 0.02f;
 		public static float deltaTime { get { return inFixedStep ? fixedDeltaTime : frameDelta; } }
-		public static int frameCount { get { return Host.frameCount; } }
 
 		internal static void BeginFrame(float unscaled)
 		{
 			frameDelta = unscaled * timeScale;
 			time += frameDelta;
-			unscaledTime += unscaled;
 		}
 		internal static void Reset()
 		{
-			time = unscaledTime = frameDelta = 0f;
+			time = frameDelta = 0f;
 			timeScale = 1f;
 			fixedDeltaTime = 0.02f;
 		}
@@ -34,11 +31,9 @@ namespace UnityEngine
 
 	public struct Touch
 	{
-		public int fingerId;
 		public Vector2 position;
-		public Vector2 deltaPosition;
 		public TouchPhase phase;
-		public Touch(Vector2 position, TouchPhase phase) { fingerId = 0; this.position = position; deltaPosition = Vector2.zero; this.phase = phase; }
+		public Touch(Vector2 position, TouchPhase phase) { this.position = position; this.phase = phase; }
 	}
 
 	public enum DeviceOrientation { Unknown, Portrait, PortraitUpsideDown, LandscapeLeft, LandscapeRight, FaceUp, FaceDown }
@@ -71,18 +66,12 @@ namespace UnityEngine
 
 		public static int touchCount { get { return frameTouches.Length; } }
 		public static Touch GetTouch(int index) { return frameTouches[index]; }
-		public static Touch[] touches { get { return (Touch[])frameTouches.Clone(); } }
 
 		static bool Get<T>(Dictionary<T, bool> d, T k) { bool v; return d.TryGetValue(k, out v) && v; }
 		public static bool GetButton(string name) { return Get(buttons, name); }
 		public static bool GetButtonDown(string name) { return Get(buttons, name) && !Get(buttonsBefore, name); }
 		public static bool GetButtonUp(string name) { return !Get(buttons, name) && Get(buttonsBefore, name); }
-		public static bool GetMouseButton(int button) { return button == 0 && GetButton("Fire1"); }
-		public static bool GetMouseButtonDown(int button) { return button == 0 && GetButtonDown("Fire1"); }
-		public static bool GetMouseButtonUp(int button) { return button == 0 && GetButtonUp("Fire1"); }
-		public static bool GetKey(KeyCode key) { return Get(keys, key); }
 		public static bool GetKeyDown(KeyCode key) { return Get(keys, key) && !Get(keysBefore, key); }
-		public static bool GetKeyUp(KeyCode key) { return !Get(keys, key) && Get(keysBefore, key); }
 		public static float GetAxis(string name) { float v; return axes.TryGetValue(name, out v) ? v : 0f; }
 
 		internal static void BeginFrame()
@@ -120,16 +109,11 @@ namespace UnityEngine
 		public static int GetInt(string key) { return Get(key, 0); }
 		public static int GetInt(string key, int defaultValue) { return Get(key, defaultValue); }
 		public static void SetInt(string key, int value) { store[key] = value; }
-		public static float GetFloat(string key) { return Get(key, 0f); }
-		public static float GetFloat(string key, float defaultValue) { return Get(key, defaultValue); }
-		public static void SetFloat(string key, float value) { store[key] = value; }
 		public static string GetString(string key) { return Get(key, ""); }
 		public static string GetString(string key, string defaultValue) { return Get(key, defaultValue); }
 		public static void SetString(string key, string value) { store[key] = value; }
 		public static bool HasKey(string key) { return store.ContainsKey(key); }
-		public static void DeleteKey(string key) { store.Remove(key); }
 		public static void DeleteAll() { store.Clear(); }
-		public static void Save() { }
 	}
 
 	public enum RuntimePlatform { OSXEditor = 0, OSXPlayer = 1, WindowsPlayer = 2, WindowsEditor = 7, IPhonePlayer = 8, Android = 11, LinuxPlayer = 13, WP8Player = 20 }
