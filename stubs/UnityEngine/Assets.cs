@@ -165,7 +165,6 @@ namespace UnityEngine
 
 	public static class Gizmos
 	{
-		public static Color color = Color.white;
 		// Every sphere drawn, centre and radius, for the host to read.
 		public static readonly List<KeyValuePair<Vector3, float>> spheres = new List<KeyValuePair<Vector3, float>>();
 		public static void DrawSphere(Vector3 center, float radius) { spheres.Add(new KeyValuePair<Vector3, float>(center, radius)); }

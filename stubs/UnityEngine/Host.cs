@@ -13,7 +13,7 @@ namespace UnityEngine
 	{
 		static readonly List<GameObject> objects = new List<GameObject>();
 		static readonly List<Coroutine> coroutines = new List<Coroutine>();
-		static readonly List<KeyValuePair<Object, float>> pendingDestroy = new List<KeyValuePair<Object, float>>();
+		static readonly List<Object> pendingDestroy = new List<Object>();
 		static readonly Dictionary<string, MethodInfo> methods = new Dictionary<string, MethodInfo>();
 		static float fixedAccumulator;
 		static bool levelRequested;
@@ -119,7 +119,7 @@ namespace UnityEngine
 		// A component destroyed before its first frame never starts.
 		static bool DestroyedThisFrame(Component c)
 		{
-			return pendingDestroy.Any(p => p.Value <= Time.time && (p.Key == c || p.Key == c.gameObject));
+			return pendingDestroy.Any(o => o == c || o == c.gameObject);
 		}
 
 		static void Call(string message)
@@ -242,20 +242,17 @@ namespace UnityEngine
 			coroutines.RemoveAll(c => c.done);
 		}
 
-		internal static void Destroy(Object obj, float delay)
+		internal static void Destroy(Object obj)
 		{
-			if (ReferenceEquals(obj, null)) return;
-			pendingDestroy.Add(new KeyValuePair<Object, float>(obj, Time.time + delay));
+			if (!ReferenceEquals(obj, null)) pendingDestroy.Add(obj);
 		}
 
 		static void EndFrame()
 		{
-			foreach (KeyValuePair<Object, float> p in pendingDestroy.ToArray())
+			foreach (Object o in pendingDestroy)
 			{
-				if (p.Value > Time.time) continue;
-				pendingDestroy.Remove(p);
-				GameObject go = p.Key as GameObject;
-				Component c = p.Key as Component;
+				GameObject go = o as GameObject;
+				Component c = o as Component;
 				if (go != null)
 				{
 					if (go.transform.parent != null) go.transform.parent.children.Remove(go.transform);
@@ -266,8 +263,9 @@ namespace UnityEngine
 					c.destroyed = true;
 					c.gameObject.components.Remove(c);
 				}
-				else p.Key.destroyed = true;
+				else o.destroyed = true;
 			}
+			pendingDestroy.Clear();
 			if (levelRequested)
 			{
 				levelRequested = false;

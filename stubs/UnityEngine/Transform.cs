@@ -48,9 +48,9 @@ namespace UnityEngine
 			set { localRot = parentTransform == null ? value : Quaternion.Inverse(parentTransform.rotation) * value; }
 		}
 		public Vector3 lossyScale { get { return parentTransform == null ? localScl : Vector3.Scale(parentTransform.lossyScale, localScl); } }
-		public Vector3 eulerAngles { get { return rotation.eulerAngles; } set { rotation = Quaternion.Euler(value); } }
+		public Vector3 eulerAngles { get { return rotation.eulerAngles; } }
 		public Vector3 localEulerAngles { get { return localRot.eulerAngles; } set { localRot = Quaternion.Euler(value); } }
-		public Vector3 forward { get { return rotation * Vector3.forward; } set { rotation = Quaternion.LookRotation(value); } }
+		public Vector3 forward { get { return rotation * Vector3.forward; } }
 		public Vector3 up { get { return rotation * Vector3.up; } }
 		public Vector3 right { get { return rotation * Vector3.right; } }
 
@@ -134,7 +134,7 @@ namespace UnityEngine
 		Vector2 Anchor()
 		{
 			RectTransform p = parentTransform as RectTransform;
-			return p == null ? Vector2.zero : new Vector2((0.5f - p.pivot.x) * p.sizeDelta.x, (0.5f - p.pivot.y) * p.sizeDelta.y);
+			return p == null ? new Vector2(0, 0) : new Vector2((0.5f - p.pivot.x) * p.sizeDelta.x, (0.5f - p.pivot.y) * p.sizeDelta.y);
 		}
 	}
 }
