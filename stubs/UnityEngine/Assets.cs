@@ -66,7 +66,6 @@ namespace UnityEngine
 		// Clips have no art here: a clip is one second long unless the host sets its length.
 		public float length = 1f;
 		public float normalizedTime;
-		public float time;
 		public bool enabled;
 		public WrapMode wrapMode;
 		public AnimationBlendMode blendMode;
@@ -86,11 +85,9 @@ namespace UnityEngine
 				return s;
 			}
 		}
-		public bool Play(string name) { playing = name; this[name].enabled = true; this[name].time = 0f; return true; }
+		public bool Play(string name) { playing = name; this[name].enabled = true; return true; }
 		public void CrossFade(string name) { Play(name); }
 		public bool IsPlaying(string name) { return playing == name; }
-		public bool isPlaying { get { return playing != null; } }
-		public void Stop() { playing = null; }
 		internal override void AfterCopy()
 		{
 			Dictionary<string, AnimationState> copy = new Dictionary<string, AnimationState>();
