@@ -12,13 +12,13 @@ static class Program
 {
 	static readonly List<GameObject> scene = new List<GameObject>();
 
-	// A scene object, built inactive so its fields are set before Awake, as a level load does.
+	// A scene object. Top-level objects are built inactive so the fields are set before Awake, as
+	// a level load does; their children wake with them.
 	static GameObject Obj(string name, Transform parent = null, params Type[] types)
 	{
 		GameObject go = new GameObject(name);
-		go.SetActive(false);
 		if (parent != null) go.transform.parent = parent;
-		else scene.Add(go);
+		else { go.SetActive(false); scene.Add(go); }
 		foreach (Type t in types) go.AddComponent(t);
 		return go;
 	}
@@ -30,7 +30,13 @@ static class Program
 		return text;
 	}
 
-	static Transform Placeholder(string name, Transform parent = null) { return Obj(name, parent).transform; }
+	// Blank art; one under a parent stays hidden until the game shows it.
+	static Transform Placeholder(string name, Transform parent = null)
+	{
+		GameObject go = Obj(name, parent);
+		go.SetActive(false);
+		return go.transform;
+	}
 
 	static Transform Rider(Transform bike, Type controller)
 	{
@@ -207,16 +213,6 @@ static class Program
 		foreach (GameObject go in scene)
 			if (go != monitor.alertPanel && go != monitor.loadingPanel && go != monitor.door && go.name != "DirtBike" && go.name != "camera2" && go.name != "camera3")
 				go.SetActive(true);
-		foreach (GameObject go in new[] { player, playerCollider, riderAnim.gameObject, body.gameObject })
-			go.SetActive(true);
-		foreach (GameObject rival in rivals)
-			foreach (Transform t in rival.GetComponentsInChildren<Transform>())
-				t.gameObject.SetActive(true);
-		foreach (Transform t in miniMap.CarColor)
-			t.gameObject.SetActive(true);
-		foreach (Transform t in circuit.waypoints)
-			t.gameObject.SetActive(true);
-		raceCamera.SetActive(true);
 
 		Console.WriteLine("Race: " + Constant_Init.noOfCars + " bikes, " + Constant_Init.noOfLaps + " lap of " + Mathf.RoundToInt(Constant_Init.TotalTrackLength) + " m");
 		Dictionary<GameObject, int> passed = new Dictionary<GameObject, int>();

@@ -125,7 +125,7 @@ namespace UnityEngine
 		static void Call(string message)
 		{
 			foreach (MonoBehaviour mb in Behaviours())
-				if (mb.started && mb.enabled && mb.gameObject.activeInHierarchy) Invoke(mb, message, null);
+				if (mb.started) Invoke(mb, message, null);
 		}
 
 		internal static void Wake(Component c)
@@ -352,7 +352,7 @@ namespace UnityEngine
 			Object mapped;
 			if (o != null && map.TryGetValue(o, out mapped)) return mapped;
 			Array array = value as Array;
-			if (array != null && !(value is string))
+			if (array != null)
 			{
 				Array copy = (Array)array.Clone();
 				for (int i = 0; i < copy.Length; i++) copy.SetValue(Remap(copy.GetValue(i), map), i);
