@@ -18,8 +18,11 @@ public class RaceExtrasTests : GameTest
 		Frames(1);
 		Assert.Equal(-0.2f, bike.transform.position.y, 3);
 		Frames(10);
-		Assert.True(bike.transform.position.y < -0.2f); // each frame with the flag up dips again
-		Seconds(1.2f);
+		Assert.Equal(-0.2f, bike.transform.position.y, 3); // one dip while the flag is up
+		Seconds(0.1f);
+		Assert.Equal(0f, bike.transform.position.y, 3);
+		Assert.True(ChangeColor.changeBikeColor);
+		Seconds(0.3f);
 		Assert.Equal(0f, bike.transform.position.y, 3);
 		Assert.False(ChangeColor.changeBikeColor);
 	}

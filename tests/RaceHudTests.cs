@@ -327,11 +327,12 @@ public class RaceHudTests : GameTest
 	}
 
 	[Fact]
-	public void J25_PlaceHoldsAfterTheRaceAndMarkersStopAfterOneLap()
+	public void J25_PlaceHoldsAfterTheRaceAndMarkersStopAtTheFinish()
 	{
 		Constant_Init.gameState = 1;
 		Constant_Init.playerPosition = 1;
-		Constant_Init.cPlayerDistanceCrossed = new float[] { 600, 0, 0, 0 };
+		Constant_Init.noOfLaps = 2;
+		Constant_Init.cPlayerDistanceCrossed = new float[] { 600, 900, 0, 0 };
 		Constant_Init.playerDistanceCrossed = 100;
 		RectTransform[] dots = Dots();
 		MiniMap(dots);
@@ -341,8 +342,9 @@ public class RaceHudTests : GameTest
 
 		Constant_Init.TotalTrackLength = 400;
 		Frames(1);
-		Assert.Equal(0, dots[0].anchoredPosition.y); // 600 is past the first lap
-		Assert.Equal(-46, dots[4].anchoredPosition.y);
+		Assert.Equal(52, dots[0].anchoredPosition.y); // 600 is in the second lap
+		Assert.Equal(0, dots[1].anchoredPosition.y); // 900 is past the finish
+		Assert.Equal(-71, dots[4].anchoredPosition.y);
 	}
 
 	ChangePlayerColor KnockOutLabel()

@@ -89,8 +89,8 @@ public class ScreenCameraTests : GameTest
 		Seconds(1.3f);
 		Assert.False(level.enabled);
 
-		// MatchWidth spreads the rows to the top and bottom; MatchHeight moves every column by both
-		// gaps, as written.
+		// MatchWidth spreads the rows to the top and bottom; MatchHeight spreads the columns to the
+		// sides, each edge keeping its share of the screen (360 and -210 of 960).
 		GameObject rows = Make("Rows"), columns = Make("Columns");
 		RectTransform top = Child(rows.transform, "Top", new Vector2(0, 100), new Vector2(100, 40));
 		RectTransform bottom = Child(rows.transform, "Bottom", new Vector2(50, -100), new Vector2(100, 40));
@@ -101,8 +101,8 @@ public class ScreenCameraTests : GameTest
 		Assert.Equal(new Vector2(0, 280), top.anchoredPosition);
 		Assert.Equal(new Vector2(100, -280), bottom.anchoredPosition);
 		Assert.Equal(new Vector3(2, 2, 1), top.localScale);
-		Assert.Equal(new Vector2(250, 0), right.anchoredPosition);
-		Assert.Equal(new Vector2(-50, 0), left.anchoredPosition);
+		Assert.Equal(new Vector2(320, 0), right.anchoredPosition);
+		Assert.Equal(new Vector2(-170, 0), left.anchoredPosition);
 	}
 
 	static Texture2D T(string name) { return new Texture2D(name); }

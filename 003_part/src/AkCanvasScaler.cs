@@ -155,7 +155,7 @@ public class AkCanvasScaler : MonoBehaviour
 			else if (UI_SCALE_MODE == UiScaleMode.MatchHeight)
 			{
 				float temp12;
-				float x = temp12 = childWithRect.anchoredPosition.x + topVar;
+				float x = temp12 = childWithRect.anchoredPosition.x + (childWithRect.anchoredPosition.x > 0 ? topVar : 0);
 				Vector2 temp13;
 				Vector2 firstv = temp13 = childWithRect.anchoredPosition;
 				float temp14;
@@ -163,7 +163,7 @@ public class AkCanvasScaler : MonoBehaviour
 				Vector2 temp15;
 				childWithRect.anchoredPosition = temp15 = firstv;
 				float temp16;
-				x = temp16 = childWithRect.anchoredPosition.x + bottomVar;
+				x = temp16 = childWithRect.anchoredPosition.x + (childWithRect.anchoredPosition.x < 0 ? bottomVar : 0);
 				Vector2 temp17;
 				Vector2 set = temp17 = childWithRect.anchoredPosition;
 				float temp18;

@@ -48,7 +48,7 @@ positiontracker1
 		float reconizableRatio = 0.982f;
 		Vector2 newPosition;
 		if (Constant_Init.TotalTrackLength == 0) return;
-		if (checkpointCrossed <= Constant_Init.TotalTrackLength) {
+		if (checkpointCrossed <= Constant_Init.noOfLaps * Constant_Init.TotalTrackLength) {
 			int dist = (int)((rectTransform.sizeDelta.y * checkpointCrossed * reconizableRatio
 				) / ((Constant_Init.noOfLaps * Constant_Init.TotalTrackLength)));
 			float positionAdjustmentValue = ((-rectTransform.sizeDelta.y) / 2f

@@ -18,7 +18,7 @@ public class RotateBike : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 
-		if (ChangeColor.changeBikeColor) {
+		if (ChangeColor.changeBikeColor && !goDown && !goUp) {
 			diffCar = true;
 		}
 
