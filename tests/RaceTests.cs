@@ -29,19 +29,19 @@ public class RaceTests : GameTest
 
 	static void Touch(Component who, string message, object value = null) { Host.Send(who.gameObject, message, value); }
 
-	// A square route of 400 (the circuit tells Constant_Init its length).
-	static WaypointCircuit Route()
+	// A square route of 400 unless other corners are given (the circuit tells Constant_Init its length).
+	static WaypointCircuit Route(Vector3[] corners = null)
 	{
-		Transform[] points = new[] { new Vector3(0, 0, 0), new Vector3(0, 0, 100), new Vector3(100, 0, 100), new Vector3(100, 0, 0) }
+		Transform[] points = (corners ?? new[] { new Vector3(0, 0, 0), new Vector3(0, 0, 100), new Vector3(100, 0, 100), new Vector3(100, 0, 0) })
 			.Select(p => { Transform t = Make("Waypoint").transform; t.position = p; return t; }).ToArray();
 		return Add<WaypointCircuit>(Make("Route"), c => c.waypoints = points);
 	}
 
 	// The player's bike as a level scene wires it: controller, crash and respawn scripts, the rider
 	// with its intro cameras, the effect objects and the wreck; tracked along the route when asked.
-	CarUserControl Bike(bool tracked = false)
+	CarUserControl Bike(bool tracked = false, Vector3[] corners = null)
 	{
-		WaypointCircuit route = Route();
+		WaypointCircuit route = Route(corners);
 		GameObject riderGo = Make("Rider", typeof(Animation));
 		rider = Add<AnimationPlaying>(riderGo, a =>
 		{
@@ -139,6 +139,24 @@ public class RaceTests : GameTest
 		Seconds(0.5f); // no more throttle: it rolls to a stop
 		Assert.Equal(0, ctl.CurrentSpeed);
 		Assert.Equal(0, Constant_Init.playerCarSpeed);
+	}
+
+	[Fact]
+	public void J36_HalfWayAndLapComeRoundAnAcuteCorner()
+	{
+		// a triangle 716.2 round that turns back by 162 degrees at 300
+		CarUserControl car = Bike(true, new[] { new Vector3(0, 0, 0), new Vector3(0, 0, 300), new Vector3(100, 0, 0) });
+		WaypointCircuit route = Host.Find(g => g.name == "Route").Single().GetComponent<WaypointCircuit>();
+		Constant_Init.gameState = 0;
+		Constant_Init.noOfLaps = 2;
+		for (int d = 0; d <= 710; d += 2) // ridden on round the route
+		{
+			car.transform.position = route.GetRoutePoint(d).position;
+			Frames(1);
+			if (d == 400)
+				Assert.True(car.halfWay, Constant_Init.playerDistanceCrossed.ToString());
+		}
+		Assert.Equal(2, Constant_Init.lapCount);
 	}
 
 	[Fact]

@@ -360,6 +360,9 @@ public class ScreenCameraTests : GameTest
 		GameObject[] skids = Host.Find(g => g.name == "Skid(Clone)");
 		Assert.Equal(2, skids.Length);
 		Near(new Vector3(0, 0.2f, 0), skids[0].transform.position);
+		collider.isGrounded = false; // in the air the old contact no longer counts
+		Frames(1);
+		Assert.Equal(2, Host.Find(g => g.name == "Skid(Clone)").Length);
 	}
 
 	[Fact]

@@ -24,13 +24,25 @@ public class WaypointProgressTracker : MonoBehaviour
 
 	void Update()
 	{
-		// the progress point moves up to the car's place along the route
-		for (int i = 0; i < 4; i++)
+		// the progress point moves up to the car's place along the route; past a corner sharper than
+		// a right angle the car lies behind the leg, so it moves on to the route point nearest the
+		// car within a few metres ahead
+		for (int i = 0; i < 8; i++)
 		{
 			WaypointCircuit.RoutePoint p = circuit.GetRoutePoint(progressDistance);
 			float ahead = Vector3.Dot(transform.position - p.position, p.direction);
 			if (ahead <= 0.01f)
-				break;
+			{
+				ahead = 0f;
+				float nearest = Vector3.Distance(p.position, transform.position);
+				for (float step = 0.5f; step <= 10f; step += 0.5f)
+				{
+					float distance = Vector3.Distance(circuit.GetRoutePoint(progressDistance + step).position, transform.position);
+					if (distance < nearest) { nearest = distance; ahead = step; }
+				}
+				if (ahead == 0f)
+					break;
+			}
 			progressDistance += ahead;
 		}
 		WaypointCircuit.RoutePoint t = circuit.GetRoutePoint(progressDistance + lookAhead);

@@ -43,10 +43,10 @@ namespace UnityEngine
 		public float suspensionDistance = 0.1f;
 		public float steerAngle;
 		public float rpm;
-		// Set by the host: whether the wheel touches ground, and the contact it reports.
+		// Set by the host: whether the wheel touches ground, and the contact it reports while it does.
 		public bool isGrounded;
 		public WheelHit groundHit;
-		public bool GetGroundHit(out WheelHit hit) { hit = groundHit; return isGrounded; }
+		public bool GetGroundHit(out WheelHit hit) { hit = isGrounded ? groundHit : new WheelHit(); return isGrounded; }
 	}
 
 	public struct RaycastHit
