@@ -26,6 +26,9 @@ public class MenuTests : GameTest
 		PlayerPrefs.SetString("language", "fr-ca");
 		Constant_Strings.setSystemLanguage();
 		Assert.Equal(1, Constant_Init.selectedLang);
+		PlayerPrefs.SetString("language", "de");
+		Constant_Strings.setSystemLanguage();
+		Assert.Equal(2, Constant_Init.selectedLang);
 		PlayerPrefs.SetString("language", "pt-br");
 		Constant_Strings.setSystemLanguage();
 		Assert.Equal(7, Constant_Init.selectedLang);

@@ -17,6 +17,10 @@ public class Part1Tests : GameTest
 		PlayerPrefs.SetString("language", "de-at");
 		ConstantStrings.setSystemLanguage();
 		Assert.Equal(2, Constant_Init.SelectLanguage);
+		Constant_Init.SelectLanguage = 0;
+		PlayerPrefs.SetString("language", "de");
+		ConstantStrings.setSystemLanguage();
+		Assert.Equal(2, Constant_Init.SelectLanguage);
 		PlayerPrefs.SetString("language", "pt-br");
 		ConstantStrings.setSystemLanguage();
 		Assert.Equal(7, Constant_Init.SelectLanguage);
@@ -51,6 +55,14 @@ public class Part1Tests : GameTest
 		Seconds(2.1f);
 		Assert.Equal(2, Constant_Init.gameState);
 		Assert.Equal(0, timer.sec);
+
+		// A countdown at zero minutes with its borrow flag still set runs out as well.
+		Object.Destroy(timer.gameObject);
+		Timer(0, 0, 2, true);
+		Frames(1);
+		Constant_Init.gameState = 0;
+		Seconds(0.2f);
+		Assert.Equal(2, Constant_Init.gameState);
 	}
 
 	[Fact]

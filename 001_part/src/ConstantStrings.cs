@@ -172,7 +172,7 @@ public class ConstantStrings : UnityEngine.MonoBehaviour
 				if (lang == "fr" || lang == "fr-fr" || lang == "fr-ca" || lang == "fr-ch" || lang == "fr-lu" || lang == "fr-be") {
 					Constant_Init.SelectLanguage = (int)1;
 				} else {
-					if (lang == "de-de" || lang == "de-at" || lang == "de-li" || lang == "de-lu" || lang == "de-ch") {
+					if (lang == "de" || lang == "de-de" || lang == "de-at" || lang == "de-li" || lang == "de-lu" || lang == "de-ch") {
 						Constant_Init.SelectLanguage = (int)2;
 					} else {
 						if (lang == "da") {

@@ -79,7 +79,7 @@ public class ConstantStrings_Italian : MonoBehaviour
 
 		public string SPEED = "Velocità";
 
-		public string KM_HR = "cm/ora";
+		public string KM_HR = "km/ora";
 
 		public string POSITION = "POS";
 		

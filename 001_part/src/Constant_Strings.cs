@@ -100,7 +100,7 @@ public class Constant_Strings : MonoBehaviour
         {
             Constant_Init.selectedLang = 1;
         }
-        else if (language == "de-de" || language == "de-at" || language == "de-li" || language == "de-lu" || language == "de-ch")
+        else if (language == "de" || language == "de-de" || language == "de-at" || language == "de-li" || language == "de-lu" || language == "de-ch")
         {
             Constant_Init.selectedLang = 2;
         }

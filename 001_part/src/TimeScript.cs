@@ -147,7 +147,7 @@ public class TimeScript : MonoBehaviour {
 				// The flag allows one minute to be borrowed. With min 1 and sec at -1, min drops
 				// to 0, sec restarts at reintiliazetheValueofSec and the flag clears, so the next
 				// time sec goes negative, time is up. If min goes below 0, all three values are
-				// clamped to 0 instead.
+				// clamped to 0 instead, and time is up.
 				if(level_wise_minute_Flag)
 				{
 					
@@ -160,7 +160,8 @@ public class TimeScript : MonoBehaviour {
 						min = 0;
 						if(sec == 0)
 						{
-						 
+							if(Constant_Init.gameState == 0)
+								Constant_Init.gameState = 2;
 						}
 						
 				   }else
