@@ -76,6 +76,12 @@ public class UiTests : GameTest
 		Seconds(0.55f);
 		Assert.Equal(1f, rear.transform.localScale.x, 3);
 
+		Press(200, 100); // dragged off and released in one frame: the hold ends
+		Input.mousePosition = new Vector3(500, 100, 0);
+		Input.SetButton("Fire1", false);
+		Frames(2);
+		Assert.False(Monitor.backCam);
+
 		Time.timeScale = 0.001f;
 		Responder(3, 400);
 		Click(400);
@@ -115,6 +121,21 @@ public class UiTests : GameTest
 			Finger(500, TouchPhase.Ended);
 			Assert.Equal(clicks + 1, Clicks());
 		}
+	}
+
+	class UpCounter : ButtonListener { public int ups; public override void OnButtonUp() { ups++; } }
+
+	[Fact]
+	public void ButtonListener_AnotherFingerLiftedElsewhereLeavesTheHeldButtonDown()
+	{
+		Application.platform = RuntimePlatform.IPhonePlayer;
+		UpCounter button = Button<UpCounter>(200, 100, null);
+		Finger(200, TouchPhase.Began);
+		Input.SetTouches(new Touch(new Vector2(200, 100), TouchPhase.Stationary), new Touch(new Vector2(600, 100), TouchPhase.Ended));
+		Frames(1);
+		Assert.Equal(0, button.ups);
+		Finger(200, TouchPhase.Ended);
+		Assert.Equal(1, button.ups);
 	}
 
 	[Fact]
@@ -246,6 +267,7 @@ public class UiTests : GameTest
 		Application.LoadLevel("level_1");
 		Frames(1);
 		Assert.True(first);
+		Assert.Same(first, MusicPlayingScript.@delegate);
 		Assert.Single(Host.Find(g => g.GetComponent<MusicPlayingScript>() != null));
 		Assert.True(first.GetComponent<AudioSource>().isPlaying);
 	}
@@ -470,5 +492,12 @@ public class UiTests : GameTest
 		Assert.False(canvas.GetComponent<Canvas>().enabled);
 		Frames(1);
 		Assert.False(one.guiTexture.enabled);
+
+		Application.LoadLevel("level_1"); // loaded again: its copies go, the kept buttons stay
+		Frames(1);
+		GameObject again = Make("TapCanvas", typeof(Canvas));
+		Tapper(again, 1); Tapper(again, 2);
+		Frames(1);
+		Assert.Equal(new[] { one, two }, Host.Find(g => g.GetComponent<countTouches>() != null));
 	}
 }

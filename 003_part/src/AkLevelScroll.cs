@@ -30,6 +30,7 @@ public class AkLevelScroll : MonoBehaviour
     private Vector2 scrollingDirection;
     private Vector2 currentPoint;
     private Vector2 previousPoint;
+    private Vector2 pressPoint;
 
     public virtual void Start()
     {
@@ -167,6 +168,7 @@ public class AkLevelScroll : MonoBehaviour
             isTouched = 1;
             currentPoint = Input.mousePosition;
             previousPoint = Input.mousePosition;
+            pressPoint = Input.mousePosition;
             for (int i = 0; i < imagesArray.Length; i++)
             {
                 if (new Rect(imagesArray[i].position.x - imagesArray[i].localScale.x * imagesArray[i].parent.localScale.x * baseScreenSize.x / 4,
@@ -185,7 +187,7 @@ public class AkLevelScroll : MonoBehaviour
         if (Input.GetButtonUp("Fire1"))
         {
             isTouched = 0;
-            if (currentPoint == previousPoint)
+            if (currentPoint == pressPoint)
             {
                 for (int i = 0; i < imagesArray.Length; i++)
                 {

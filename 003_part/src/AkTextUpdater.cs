@@ -61,17 +61,17 @@ public class AkTextUpdater : MonoBehaviour
         }
         if (number == 5)
         {
-            if (textComponent.text != "@Number 1 (Secs): " + (Monitor.currentNumberOneSecondsCount/1000)+":"+(Monitor.currentNumberOneSecondsCount%1000))
+            if (textComponent.text != "@Number 1 (Secs): " + (Monitor.currentNumberOneSecondsCount/1000)+":"+(Monitor.currentNumberOneSecondsCount%1000).ToString("000"))
             {
-                textComponent.text = "@Number 1 (Secs): " + (Monitor.currentNumberOneSecondsCount/1000)+":"+(Monitor.currentNumberOneSecondsCount%1000);
+                textComponent.text = "@Number 1 (Secs): " + (Monitor.currentNumberOneSecondsCount/1000)+":"+(Monitor.currentNumberOneSecondsCount%1000).ToString("000");
                 checkOnScreen();
             }
         }
         if (number == 6)
         {
-            if (textComponent.text != "Skid Time(Secs): " + (Monitor.currentSkidSecondsCount / 1000) + ":" + (Monitor.currentSkidSecondsCount % 1000))
+            if (textComponent.text != "Skid Time(Secs): " + (Monitor.currentSkidSecondsCount / 1000) + ":" + (Monitor.currentSkidSecondsCount % 1000).ToString("000"))
             {
-                textComponent.text = "Skid Time(Secs): " + (Monitor.currentSkidSecondsCount / 1000) + ":" + (Monitor.currentSkidSecondsCount % 1000);
+                textComponent.text = "Skid Time(Secs): " + (Monitor.currentSkidSecondsCount / 1000) + ":" + (Monitor.currentSkidSecondsCount % 1000).ToString("000");
                 checkOnScreen();
             }
         }

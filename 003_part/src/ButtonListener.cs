@@ -78,7 +78,7 @@ public class ButtonListener : MonoBehaviour
         }
 
         //If held texture is specified, set texture
-        if (heldTexture != null)
+        if (heldTexture != null && rawImageComponent != null)
         {
             buttonEnter = heldTexture;
             buttonDown = heldTexture;
@@ -151,7 +151,8 @@ public class ButtonListener : MonoBehaviour
                         if (isSomeoneSelected == 1)
                         {
                             isRecting = 1;
-                            OnButtonEnter();
+                            if (isSelected == 0)
+                                OnButtonEnter();
                             if (buttonEnter != null)
                                 rawImageComponent.texture = buttonEnter;
                         }
@@ -160,7 +161,7 @@ public class ButtonListener : MonoBehaviour
                     //if touch ended and is inside rect mark button as not pressed then call click and change image
                     if (touch.phase == TouchPhase.Ended)
                     {
-                        if (wasSelected == 1)
+                        if (wasSelected == 1 && (isSelected == 0 || buttonRect.Contains(new Vector2(point.x, point.y))))
                         {
                             OnButtonUp();
                             wasSelected = 0;
@@ -255,7 +256,8 @@ public class ButtonListener : MonoBehaviour
                         if (isSomeoneSelected == 1)
                         {
                             isRecting = 1;
-                            OnButtonEnter();
+                            if (isSelected == 0)
+                                OnButtonEnter();
                             if (buttonEnter != null)
                                 rawImageComponent.texture = buttonEnter;
                         }
@@ -264,7 +266,7 @@ public class ButtonListener : MonoBehaviour
                     //if touch ended and is inside rect mark button as not pressed then call click and change image
                     if (touch.phase == TouchPhase.Ended)
                     {
-                        if (wasSelected == 1)
+                        if (wasSelected == 1 && (isSelected == 0 || buttonRect.Contains(new Vector2(point.x, point.y))))
                         {
                             OnButtonUp();
                             wasSelected = 0;
@@ -353,6 +355,7 @@ public class ButtonListener : MonoBehaviour
             if (Input.GetButtonUp("Fire1"))
             {
                 mouseStatus = 0;
+                isRecting = 0;
                 if (wasSelected == 1)
                 {
                     OnButtonUp();

@@ -23,7 +23,7 @@ public class Constant_Strings_Italian : MonoBehaviour
 	public string MAIN_MENU = "Schermata \nPrincipale";
 	public string PAUSED = "In pausa";
 	public string SPEED = "Velocit�";
-	public string KM_HR = "cm/ora";
+	public string KM_HR = "km/ora";
 	public string POSITION = "POS";
 	public string LAP = "Giro";
 	

@@ -13,6 +13,7 @@ public class HelpBack : MonoBehaviour
 
     public virtual void OnMouseDown()
     {
+        textureNormal = (Texture2D)base.guiTexture.texture;
         base.guiTexture.texture = textureGlow;
     }
 

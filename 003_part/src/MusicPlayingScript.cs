@@ -27,6 +27,7 @@ MusicPlayingScript
 		}
 		if (isCreated == trueFalse) {
 			Destroy(this.transform.gameObject);
+			return;
 		}
 		@delegate = this;
 		isCreated = true;

@@ -7,7 +7,8 @@ using UnityEngine;
 public class countTouches : MonoBehaviour
 {
 	
-	private bool buttonCreated = false;
+	// One flag per button number (1 and 2), static so a scene loaded again destroys its copies.
+	private static bool[] buttonCreated = new bool[3];
 	/// <summary>
 	/// count is static, so both buttons share one counter.
 	/// </summary>
@@ -18,11 +19,11 @@ public class countTouches : MonoBehaviour
 	public void Start ()
 	{
 		
-		if(buttonCreated){
+		if(buttonCreated[buttonNum]){
 			GameObject.Destroy(gameObject);
 		}else{
 			DontDestroyOnLoad(transform.parent.gameObject);
-			buttonCreated =true;
+			buttonCreated[buttonNum] =true;
 			transform.guiTexture.enabled =false;
 			count = 0;
 		}

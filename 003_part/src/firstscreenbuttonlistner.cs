@@ -627,6 +627,7 @@ public GameObject CharacterColorGameObject;
 	
 	public virtual System.Collections.IEnumerator  firstScreenWaitandStart (){
         yield return new  WaitForSeconds (2.5f);
+		if(!isFirstTime) yield break;
 		isFirstTime = false;
 		FirstScreen.enabled = false;
 		touchtostartenabled = false;
