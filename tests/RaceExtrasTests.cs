@@ -216,6 +216,49 @@ public class RaceExtrasTests : GameTest
 		Assert.Equal(1, ISN_Singleton<IOSInAppPurchaseManager>.instance.restoreRequests);
 		Click(600, 240);
 		Assert.Equal(2, ISN_Singleton<IOSInAppPurchaseManager>.instance.restoreRequests);
+
+		Input.mousePosition = new Vector3(600, 240, 0); // dragged off and released in one frame
+		Input.SetButton("Fire1", true);
+		Frames(1);
+		Input.mousePosition = new Vector3(900, 240, 0);
+		Input.SetButton("Fire1", false);
+		Frames(1);
+		Input.SetButton("Fire1", true); // a later press elsewhere released over it is no click
+		Frames(1);
+		Input.mousePosition = new Vector3(600, 240, 0);
+		Input.SetButton("Fire1", false);
+		Frames(1);
+		Assert.Equal(2, ISN_Singleton<IOSInAppPurchaseManager>.instance.restoreRequests);
+
+		GameObject canvas = Make("Canvas"); // a button on a canvas scaled 2 is hit where it shows
+		canvas.transform.localScale = new Vector3(2, 2, 1);
+		GameObject scaled = UiButton("RestoreScaled", 1, 400);
+		scaled.transform.parent = canvas.transform;
+		scaled.transform.localScale = Vector3.one;
+		scaled.transform.position = new Vector3(400, 240, 0);
+		Frames(1);
+		Click(480, 240);
+		Assert.Equal(3, ISN_Singleton<IOSInAppPurchaseManager>.instance.restoreRequests);
+	}
+
+	class UpCounter : ButtonListenerCS { public int ups; public override void OnButtonUp() { ups++; } }
+
+	[Fact]
+	public void ButtonListenerCS_AnotherFingerLiftedElsewhereLeavesTheHeldButtonDown()
+	{
+		Application.platform = RuntimePlatform.Android;
+		GameObject go = Make("Button", typeof(RawImage));
+		go.transform.position = new Vector3(200, 240, 0);
+		UpCounter button = Add<UpCounter>(go);
+		Frames(1);
+		Input.SetTouches(new Touch(new Vector2(200, 240), TouchPhase.Began));
+		Frames(1);
+		Input.SetTouches(new Touch(new Vector2(200, 240), TouchPhase.Stationary), new Touch(new Vector2(600, 240), TouchPhase.Ended));
+		Frames(1);
+		Assert.Equal(0, button.ups);
+		Input.SetTouches(new Touch(new Vector2(200, 240), TouchPhase.Ended));
+		Frames(1);
+		Assert.Equal(1, button.ups);
 	}
 
 	[Fact]

@@ -369,6 +369,33 @@ public class RaceTests : GameTest
 	}
 
 	[Fact]
+	public void J38_ARivalKnockedOutAtACheckpointNoLongerCountsAtTheNext()
+	{
+		VehicleSelection.totalCars = 4;
+		Monitor.totalOpponent = 3;
+		Monitor.isKnockOut = true;
+		PlayerFall fall = Fall(Bike());
+		SpawnEnemyBike[] rivals = { Rival("ComputerCar-1"), Rival("ComputerCar-2"), Rival("ComputerCar-3") };
+		Collider check = Thing("CheckPoint"), checkEnd = Thing("CheckPointEnd");
+		Constant_Init.gameState = 0;
+		Frames(1);
+		Touch(fall, "OnTriggerEnter", check);
+		foreach (SpawnEnemyBike rival in rivals) Touch(rival, "OnTriggerEnter", check); // the third is out
+		Frames(1);
+		Assert.False(rivals[2]);
+		Touch(fall, "OnTriggerEnter", checkEnd);
+		Touch(rivals[0], "OnTriggerEnter", checkEnd);
+		Touch(rivals[1], "OnTriggerEnter", checkEnd);
+
+		Constant_Init.knockOut = false;
+		Collider next = Thing("CheckPoint");
+		Touch(rivals[0], "OnTriggerEnter", next);
+		Assert.False(Constant_Init.knockOut); // the other rival left is still on its way
+		Touch(rivals[1], "OnTriggerEnter", next);
+		Assert.Equal("You Are Knocked Out", Constant_Init.knockedOutCarName);
+	}
+
+	[Fact]
 	public void J38_PickupsTheirJumpVariantsAndTheEndZone()
 	{
 		CarUserControl car = Bike();

@@ -89,7 +89,7 @@ public class ButtonListenerCS : MonoBehaviour {
 			
 		}
 		
-		if (heldTexture != null) {
+		if (heldTexture != null && imageComponent != null) {
 			buttonEnter = heldTexture;
 			buttonDown = heldTexture;
 			buttonHold = heldTexture;
@@ -106,10 +106,11 @@ public class ButtonListenerCS : MonoBehaviour {
 		rectTransform = transform as RectTransform;
 		ActualScale = rectTransform.localScale;
 		
-		// Hit size is sizeDelta times the starting scale, e.g. 200x100 at scale 1 stays 200x100;
-		// later scale tweens don't change it, so a shrunk button keeps its full hit area.
-		ActualWidth = rectTransform.sizeDelta.x * ActualScale.x;
-		ActualHeight = rectTransform.sizeDelta.y * ActualScale.y;
+		// Hit size is sizeDelta times the starting world scale, e.g. 200x100 at scale 1 stays
+		// 200x100 and under a canvas scaled 2 becomes 400x200; later scale tweens don't change it,
+		// so a shrunk button keeps its full hit area.
+		ActualWidth = rectTransform.sizeDelta.x * rectTransform.lossyScale.x;
+		ActualHeight = rectTransform.sizeDelta.y * rectTransform.lossyScale.y;
 		
 		ActualX = rectTransform.position.x;
 		ActualY = rectTransform.position.y;
@@ -160,25 +161,28 @@ public class ButtonListenerCS : MonoBehaviour {
 						
 					}
 					
-					// OnButtonEnter is raised on every frame a finger moves inside the button, not
-					// only when it first crosses the edge.
+					// OnButtonEnter is raised when a moving finger comes inside the button, not on
+					// every frame it moves there.
 					if (singleTouch.phase == TouchPhase.Moved && adjuster.Contains(new Vector2(clickPos.x,clickPos.y)) && isSomeoneSelected == 1) {
 						
 						isRecting = 1;
 						
-						OnButtonEnter();
+						if (isSelected == 0)
+							OnButtonEnter();
 						if (buttonEnter != null) {
 							imageComponent.texture = buttonEnter;
 						}
 						
 					}
 					
-					// A lifted finger raises OnButtonUp if a hold was recorded, and counts as a
-					// click only if it lifts inside while still selected; clearing isSelected here
-					// stops the end-of-frame code from also firing an exit.
+					// A lifted finger raises OnButtonUp if a hold was recorded and it lifts inside or
+					// the button is no longer held, so another finger lifting elsewhere leaves a held
+					// button alone. It counts as a click only if it lifts inside while still
+					// selected; clearing isSelected here stops the end-of-frame code from also firing
+					// an exit.
 					if (singleTouch.phase == TouchPhase.Ended) {
 						
-						if (wasSelected == 1) {
+						if (wasSelected == 1 && (isSelected == 0 || adjuster.Contains(new Vector2(clickPos.x,clickPos.y)))) {
 							OnButtonUp();
 							wasSelected = 0;
 							if (buttonUp != null) {
@@ -265,7 +269,8 @@ public class ButtonListenerCS : MonoBehaviour {
 						
 						isRecting = 1;
 						
-						OnButtonEnter();
+						if (isSelected == 0)
+							OnButtonEnter();
 						if (buttonEnter != null) {
 							imageComponent.texture = buttonEnter;
 						}
@@ -273,7 +278,7 @@ public class ButtonListenerCS : MonoBehaviour {
 					
 					if (singleTouch.phase == TouchPhase.Ended) {
 						
-						if (wasSelected == 1) {
+						if (wasSelected == 1 && (isSelected == 0 || adjuster.Contains(new Vector2(clickPos.x,clickPos.y)))) {
 							OnButtonUp();
 							wasSelected = 0;
 							if (buttonUp != null) {
@@ -358,7 +363,8 @@ public class ButtonListenerCS : MonoBehaviour {
 						
 						isRecting = 1;
 						
-						OnButtonEnter();
+						if (isSelected == 0)
+							OnButtonEnter();
 						if (buttonEnter != null) {
 							imageComponent.texture = buttonEnter;
 						}
@@ -366,7 +372,7 @@ public class ButtonListenerCS : MonoBehaviour {
 					
 					if (singleTouch.phase == TouchPhase.Ended) {
 						
-						if (wasSelected == 1) {
+						if (wasSelected == 1 && (isSelected == 0 || adjuster.Contains(new Vector2(clickPos.x,clickPos.y)))) {
 							OnButtonUp();
 							wasSelected = 0;
 							if (buttonUp != null) {
@@ -422,8 +428,8 @@ public class ButtonListenerCS : MonoBehaviour {
 			// Any other platform uses the mouse as a single touch, with Fire1 as the finger.
 			clickPos = Input.mousePosition;
 		
-			// A held button stays held whatever the pointer position until the drag-off check
-			// below clears it.
+			// A held button stays held whatever the pointer position until a release or the
+			// drag-off check below clears it.
 			if (isSelected == 1) {
 				isRecting = 1;
 			}
@@ -444,6 +450,8 @@ public class ButtonListenerCS : MonoBehaviour {
 			
 			if (Input.GetButtonUp("Fire1")) {
 				mouseStatus = 0;
+				// A release ends the hold even when the pointer left the button in this frame.
+				isRecting = 0;
 				
 				if (wasSelected == 1) {
 					OnButtonUp();

@@ -456,22 +456,23 @@ public class CarUserControl : MonoBehaviour
             }
             
             // The booster flag is a one-shot request that is cleared here, so one request starts
-            // exactly one boostOn.
+            // exactly one boostOn; a request during a boost restarts it, for 8 s from the latest.
             if (booster)
             {
                 booster = false;
-                StartCoroutine(boostOn());
+                StopCoroutine("boostOn");
+                StartCoroutine("boostOn");
             }
         }
     }
 
     IEnumerator boostOn()
     {
-        // maxSpeed only goes up if no boost is running, which stops two boosts from stacking the
-        // +5.
+        // maxSpeed goes 5 above the saved top speed, so two boosts, or a boost after a crash
+        // cleared speedPower, never stack the +5.
         if (speedPower == false)
         {
-            car.maxSpeed = car.maxSpeed + 5;
+            car.maxSpeed = saveMaxSpeed + 5;
         }
         speedPower = true;
         effect2.gameObject.SetActive(true);

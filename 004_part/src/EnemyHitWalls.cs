@@ -31,7 +31,7 @@ public class EnemyHitWalls : MonoBehaviour {
 	}
 	void OnCollisionEnter(Collision hit) 
 	{
-		if(hit.gameObject.tag == "SideWalls" && Constant_Init.gameState == Constant_Init.states.running)
+		if(hit.gameObject.tag == "SideWalls" && Constant_Init.gameState == Constant_Init.states.running && !enemy_gotHit)
 		{
 			print ("Enemy crashed !");
 			root.gameObject.SetActive (true);

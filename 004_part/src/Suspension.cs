@@ -17,6 +17,6 @@ public class Suspension : MonoBehaviour {
 
 	// Update is called once per frame
 	void Update () {
-		transform.localPosition = originalPosition + wheel.suspensionSpringPos * transform.up;
+		transform.localPosition = originalPosition + wheel.suspensionSpringPos * (transform.localRotation * Vector3.up);
 	}
 }

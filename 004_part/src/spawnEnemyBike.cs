@@ -67,6 +67,8 @@ public class SpawnEnemyBike : MonoBehaviour {
 				hit.gameObject.tag ="Untagged";
 				print ("Destoyedenemy " + transform.gameObject.name);
 				Monitor.totalOpponent--;
+				// It never reaches CheckPointEnd, so its arrival is taken off here.
+				Monitor.noOfOppReached --;
 				Destroy(this.gameObject);
 			}
 		}

@@ -206,6 +206,12 @@ namespace UnityEngine
 			return c;
 		}
 
+		internal static void StopCoroutines(MonoBehaviour owner, string methodName)
+		{
+			foreach (Coroutine c in coroutines)
+				if (c.owner == owner && c.methodName == methodName) c.done = true;
+		}
+
 		// Runs the coroutine until it yields something to wait for, or ends.
 		static void Advance(Coroutine c)
 		{

@@ -191,8 +191,12 @@ namespace UnityEngine
 			MethodInfo m = Host.FindMethod(GetType(), methodName);
 			if (m == null) { Debug.LogError("Coroutine '" + methodName + "' couldn't be started!"); return null; }
 			object result = m.Invoke(this, m.GetParameters().Length == 1 ? new[] { value } : null);
-			return Host.StartCoroutine(this, result as IEnumerator);
+			Coroutine c = Host.StartCoroutine(this, result as IEnumerator);
+			if (c != null) c.methodName = methodName;
+			return c;
 		}
+		// Stops this behaviour's coroutines that were started by that method name.
+		public void StopCoroutine(string methodName) { Host.StopCoroutines(this, methodName); }
 
 		public static void print(object message) { Debug.Log(message); }
 	}
@@ -202,6 +206,7 @@ namespace UnityEngine
 	public sealed class Coroutine : YieldInstruction
 	{
 		internal MonoBehaviour owner;
+		internal string methodName;
 		internal readonly Stack<IEnumerator> stack = new Stack<IEnumerator>();
 		internal object waitFor;
 		internal int lastFrame = -1;
