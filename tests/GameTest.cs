@@ -67,12 +67,18 @@ public abstract class GameTest : IDisposable
 	protected static void Frames(int n) { Host.Step(n); }
 	protected static void Seconds(float s) { Host.Run(s); }
 
-	// A mouse click (Fire1 pressed for one frame, released the next) at a screen point.
-	protected static void Click(float x, float y)
+	// Fire1 pressed at a screen point for one frame.
+	protected static void Press(float x, float y)
 	{
 		Input.mousePosition = new Vector3(x, y, 0);
 		Input.SetButton("Fire1", true);
 		Frames(1);
+	}
+
+	// A mouse click (Fire1 pressed for one frame, released the next) at a screen point.
+	protected static void Click(float x, float y)
+	{
+		Press(x, y);
 		Input.SetButton("Fire1", false);
 		Frames(1);
 	}

@@ -217,14 +217,11 @@ public class RaceExtrasTests : GameTest
 		Click(600, 240);
 		Assert.Equal(2, ISN_Singleton<IOSInAppPurchaseManager>.instance.restoreRequests);
 
-		Input.mousePosition = new Vector3(600, 240, 0); // dragged off and released in one frame
-		Input.SetButton("Fire1", true);
-		Frames(1);
+		Press(600, 240); // dragged off and released in one frame
 		Input.mousePosition = new Vector3(900, 240, 0);
 		Input.SetButton("Fire1", false);
 		Frames(1);
-		Input.SetButton("Fire1", true); // a later press elsewhere released over it is no click
-		Frames(1);
+		Press(900, 240); // a later press elsewhere released over it is no click
 		Input.mousePosition = new Vector3(600, 240, 0);
 		Input.SetButton("Fire1", false);
 		Frames(1);

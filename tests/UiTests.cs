@@ -35,13 +35,6 @@ public class UiTests : GameTest
 		return Button<ButtonResponder>(x, 100, b => { b.buttonNumber = number; b.heldTexture = held; });
 	}
 
-	static void Press(float x, float y)
-	{
-		Input.mousePosition = new Vector3(x, y, 0);
-		Input.SetButton("Fire1", true);
-		Frames(1);
-	}
-
 	static void Click(float x) { Click(x, 100); }
 
 	static void Finger(float x, TouchPhase phase)
