@@ -91,7 +91,8 @@ public class ButtonListener : MonoBehaviour
         heldStatus = 0;
         globalHeldStatus = 0;
         isSelected = 0;
-        isSomeoneSelected = 0;
+        if (Input.touchCount == 0 && !Input.GetButton("Fire1"))
+            isSomeoneSelected = 0;
         mouseStatus = 0;
 
 		rectTransform = (RectTransform) transform;

@@ -95,12 +95,13 @@ public class ButtonListenerCS : MonoBehaviour {
 			buttonHold = heldTexture;
 		}
 		
-		// These statics are reset by every instance's Start, so a button that starts later clears
-		// a press already recorded by another.
+		// These statics are reset by every instance's Start; the shared press flag only while
+		// nothing is pressed, so a button that starts later leaves a press on another alone.
 		heldStatus = 0;
 		globalHeldStatus = 0;
 		isSelected = 0;
-		isSomeoneSelected = 0;
+		if (Input.touchCount == 0 && !Input.GetButton("Fire1"))
+			isSomeoneSelected = 0;
 		mouseStatus = 0;
 		
 		rectTransform = transform as RectTransform;
