@@ -10,7 +10,7 @@ public class AKLabel
 		public bool active;
 		public AKLabel (UnityEngine.Transform prefab, UnityEngine.Vector3 pos, string text, float sz)
 		{
-			position = (UnityEngine.Vector2)pos;
+			position = pos;
 			self = (UnityEngine.Transform)UnityEngine.Object.Instantiate (prefab, new UnityEngine.Vector3 (0, 0, pos.z + 1), UnityEngine.Quaternion.identity);
 			self.guiText.text = text;
 			self.guiText.fontSize = (int)sz;

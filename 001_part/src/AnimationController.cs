@@ -25,16 +25,16 @@ public class AnimationController : UnityEngine.MonoBehaviour
 		{
 			leanLeft = this.animation ["LEFT"];
 			leanRight = this.animation ["RIGHT"];
-			leanLeft.layer = (int)(10);
-			leanRight.layer = (int)10;
+			leanLeft.layer = 10;
+			leanRight.layer = 10;
 			leanLeft.blendMode = UnityEngine.AnimationBlendMode.Additive;
 			leanRight.blendMode = UnityEngine.AnimationBlendMode.Additive;
 			leanLeft.wrapMode = UnityEngine.WrapMode.ClampForever;
 			leanRight.wrapMode = UnityEngine.WrapMode.ClampForever;
-			leanRight.enabled = (bool)(true);
-			leanLeft.enabled = (bool)(true);
-			leanRight.weight = (float)(1.0f);
-			leanLeft.weight = (float)(1.0f);
+			leanRight.enabled = true;
+			leanLeft.enabled = true;
+			leanRight.weight = 1.0f;
+			leanLeft.weight = 1.0f;
 			this.animation ["STANDING"].wrapMode = UnityEngine.WrapMode.Loop;
 			this.animation.Play ("STANDING");
 		}
@@ -48,15 +48,15 @@ public class AnimationController : UnityEngine.MonoBehaviour
 	
 		public virtual void Update ()
 		{
-			if (!gameStarted && Constant_Init.gameState == (int)0) {
-				gameStarted = (bool)(true);
+			if (!gameStarted && Constant_Init.gameState == 0) {
+				gameStarted = true;
 				this.animation.CrossFade ("RIDING");
 			} else {
 				if (enemyJumpFlag) {
-					enemyJumpFlag = (bool)(false);
+					enemyJumpFlag = false;
 					UnityEngine.Transform clone = (UnityEngine.Transform)UnityEngine.Object.Instantiate (exp, this.transform.position, UnityEngine.Quaternion.identity);
-					clone.parent = (UnityEngine.Transform)this.transform;
-					this.animation ["JUMP_1"].speed = (float)1.5f;
+					clone.parent = this.transform;
+					this.animation ["JUMP_1"].speed = 1.5f;
 					this.animation.Play ("JUMP_1");
 					StartCoroutine (jumpFunction ());
 				} else {

@@ -24,8 +24,8 @@ public class AnimationPlaying : UnityEngine.MonoBehaviour
 		public UnityEngine.Transform camera1;
 		public UnityEngine.Transform camera2;
 		public UnityEngine.Transform camera3;
-		public int camera1Time = (int)10;
-		public int camera2Time = (int)8;
+		public int camera1Time = 10;
+		public int camera2Time = 8;
 		public bool jumpFlag;
 		public bool jumpFlagSpeed;
 		public bool ride;
@@ -34,8 +34,8 @@ public class AnimationPlaying : UnityEngine.MonoBehaviour
 		public bool backBreak;
 		public bool camMain;
 		public UnityEngine.Transform mainCamera;
-		public int keyCam1 = (int)1;
-		public int keyCam2 = (int)1;
+		public int keyCam1 = 1;
+		public int keyCam2 = 1;
 		[System.NonSerialized]
 		public static bool signal1 = false;
 		[System.NonSerialized]
@@ -43,8 +43,8 @@ public class AnimationPlaying : UnityEngine.MonoBehaviour
 		public bool wheelie;
 		public bool riding1;
 		public bool riding2;
-		public bool onGround = (bool)true;
-		public int st = (int)1;
+		public bool onGround = true;
+		public int st = 1;
 		public bool stuntFlag;
 		[System.NonSerialized]
 		public static float wmult;
@@ -53,57 +53,57 @@ public class AnimationPlaying : UnityEngine.MonoBehaviour
 	
 		public virtual System.Collections.IEnumerator Start ()
 		{
-			startMainCam = (bool)(false);
+			startMainCam = false;
 			leanLeft = this.animation ["LEFT"];
 			leanRight = this.animation ["RIGHT"];
-			leanLeft.layer = (int)(10);
-			leanRight.layer = (int)10;
+			leanLeft.layer = 10;
+			leanRight.layer = 10;
 			leanLeft.blendMode = UnityEngine.AnimationBlendMode.Additive;
 			leanRight.blendMode = UnityEngine.AnimationBlendMode.Additive;
 			leanLeft.wrapMode = UnityEngine.WrapMode.ClampForever;
 			leanRight.wrapMode = UnityEngine.WrapMode.ClampForever;
-			leanRight.enabled = (bool)(true);
-			leanLeft.enabled = (bool)(true);
-			leanRight.weight = (float)(1.0f);
-			leanLeft.weight = (float)(1.0f);
+			leanRight.enabled = true;
+			leanLeft.enabled = true;
+			leanRight.weight = 1.0f;
+			leanLeft.weight = 1.0f;
 			this.animation ["STANDING"].wrapMode = UnityEngine.WrapMode.Loop;
 			this.animation.Play ("STANDING");
-			yield return new UnityEngine.WaitForSeconds((float)2);
+			yield return new UnityEngine.WaitForSeconds(2);
 			camera1.gameObject.SetActive (false);
 			camera2.gameObject.SetActive (true);
-			yield return new UnityEngine.WaitForSeconds((float)2);
+			yield return new UnityEngine.WaitForSeconds(2);
 		
 			camera2.gameObject.SetActive (false);
 			camera3.gameObject.SetActive (true);
-			camMain = (bool)true;
+			camMain = true;
 		
-			yield return new UnityEngine.WaitForSeconds((float)1.8f);
+			yield return new UnityEngine.WaitForSeconds(1.8f);
 			camera3.gameObject.SetActive (false);
-			mainCamera.camera.farClipPlane = (float)50000;
-			camMain = (bool)false;
-			start = (bool)true;
-			startMainCam = (bool)(true);
+			mainCamera.camera.farClipPlane = 50000;
+			camMain = false;
+			start = true;
+			startMainCam = true;
 		}
 	
 		public virtual void Update ()
 		{
-			if (!camMain && Constant_Init.gameState == (int)(-1)) {
-				if (keyCam1 == (int)1) {
+			if (!camMain && Constant_Init.gameState == -1) {
+				if (keyCam1 == 1) {
 					UnityEngine.Vector3 localPos = camera1.transform.localPosition;
 					localPos.x = localPos.x - UnityEngine.Time.deltaTime * camera1Time;
 					camera1.transform.localPosition = localPos;
 				} else {
-					if (keyCam1 == (int)2) {
+					if (keyCam1 == 2) {
 						UnityEngine.Vector3 localPos = camera1.transform.localPosition;
 						localPos.z = localPos.z - UnityEngine.Time.deltaTime * camera1Time;
 						camera1.transform.localPosition = localPos;
 					} else {
-						if (keyCam1 == (int)3) {
+						if (keyCam1 == 3) {
 							UnityEngine.Vector3 localPos = camera1.transform.localPosition;
 							localPos.z = localPos.z + UnityEngine.Time.deltaTime * camera1Time;
 							camera1.transform.localPosition = localPos;
 						} else {
-							if (keyCam1 == (int)4) {
+							if (keyCam1 == 4) {
 								UnityEngine.Vector3 localPos = camera1.transform.localPosition;
 								localPos.x = localPos.x + UnityEngine.Time.deltaTime * camera1Time;
 								camera1.transform.localPosition = localPos;
@@ -111,27 +111,27 @@ public class AnimationPlaying : UnityEngine.MonoBehaviour
 						}
 					}
 				}
-				if (keyCam2 == (int)1) {
+				if (keyCam2 == 1) {
 					UnityEngine.Vector3 localPos = camera2.localPosition;
 					localPos.x = localPos.x - UnityEngine.Time.deltaTime * camera2Time;
 					camera2.localPosition = localPos;
 				} else {
-					if (keyCam2 == (int)2) {
+					if (keyCam2 == 2) {
 						UnityEngine.Vector3 localPos = camera2.localPosition;
 						localPos.z = localPos.z - UnityEngine.Time.deltaTime * camera2Time;
 						camera2.localPosition = localPos;
 					} else {
-						if (keyCam2 == (int)3) {
+						if (keyCam2 == 3) {
 							UnityEngine.Vector3 localPos = camera2.localPosition;
 							localPos.z = localPos.z + UnityEngine.Time.deltaTime * camera2Time;
 							camera2.localPosition = localPos;
 						} else {
-							if (keyCam2 == (int)4) {
+							if (keyCam2 == 4) {
 								UnityEngine.Vector3 localPos = camera2.localPosition;
 								localPos.x = localPos.x + UnityEngine.Time.deltaTime * camera2Time;
 								camera2.localPosition = localPos;
 							} else {
-								if (keyCam2 == (int)5) {
+								if (keyCam2 == 5) {
 									UnityEngine.Vector3 localPos = camera2.localPosition;
 									localPos.x = localPos.x + UnityEngine.Time.deltaTime * 4;
 									localPos.z = localPos.z - UnityEngine.Time.deltaTime * 2.5f;
@@ -146,17 +146,17 @@ public class AnimationPlaying : UnityEngine.MonoBehaviour
 					camera3.transform.RotateAround (this.transform.position, UnityEngine.Vector3.up, 100 * UnityEngine.Time.deltaTime);
 					camera3.LookAt (this.transform.position);
 				} else {
-					if (Constant_Init.gameState == (int)1 || Constant_Init.gameState == (int)2) {
-						leanLeft.normalizedTime = (int)0;
-						leanRight.normalizedTime = (int)0;
+					if (Constant_Init.gameState == 1 || Constant_Init.gameState == 2) {
+						leanLeft.normalizedTime = 0;
+						leanRight.normalizedTime = 0;
 					}
 				}
 			}
 			if (!ride) {
 				this.animation.CrossFade ("STANDING");
-				jumpFlag = (bool)(false);
+				jumpFlag = false;
 			} else {
-				if (Constant_Init.gameState == (int)0 && onGround) {
+				if (Constant_Init.gameState == 0 && onGround) {
 					float x = UnityEngine.Input.acceleration.x;
 					if (!((x <= -0.05f) || (x >= 0.05f))) {
 						tempPos = UnityEngine.Vector3.Lerp (tempPos, new UnityEngine.Vector3 (0, 0, 0), UnityEngine.Time.deltaTime * 20);
@@ -166,35 +166,35 @@ public class AnimationPlaying : UnityEngine.MonoBehaviour
 					leanLeft.normalizedTime = -inputSteer;
 					leanRight.normalizedTime = inputSteer;
 				} else {
-					leanLeft.normalizedTime = (int)0;
-					leanRight.normalizedTime = (int)0;
+					leanLeft.normalizedTime = 0;
+					leanRight.normalizedTime = 0;
 				}
 			}
-			if (Constant_Init.gameState == (int)1) {
-				riding2 = (bool)(false);
-				riding1 = (bool)(false);
+			if (Constant_Init.gameState == 1) {
+				riding2 = false;
+				riding1 = false;
 				this.animation.CrossFade ("WIN");
 			} else {
-				if (Constant_Init.gameState == (int)2) {
-					riding2 = (bool)(false);
-					riding1 = (bool)(false);
+				if (Constant_Init.gameState == 2) {
+					riding2 = false;
+					riding1 = false;
 					this.animation.Play ("LOSE");
 				} else {
 					if (!onGround && stuntFlag) {
 						this.animation.CrossFade (("STUNT_0" + st));
-						jumpFlag = (bool)(false);
+						jumpFlag = false;
 					} else {
-						if (!jumpFlag && Constant_Init.gameState == (int)0 && ride && !(forwardSteer <= 0)) {
-							jumpFlag = (bool)(true);
-							gameStarted = (bool)(true);
+						if (!jumpFlag && Constant_Init.gameState == 0 && ride && !(forwardSteer <= 0)) {
+							jumpFlag = true;
+							gameStarted = true;
 							this.animation.CrossFade ("RIDING");
 						} else {
-							if (Constant_Init.gameState != (int)(-1)) {
+							if (Constant_Init.gameState != -1) {
 								leanLeft.normalizedTime = -inputSteer;
 								leanRight.normalizedTime = inputSteer;
 							} else {
-								leanLeft.normalizedTime = (int)0;
-								leanRight.normalizedTime = (int)0;
+								leanLeft.normalizedTime = 0;
+								leanRight.normalizedTime = 0;
 							}
 						}
 					}
@@ -202,7 +202,7 @@ public class AnimationPlaying : UnityEngine.MonoBehaviour
 			}
 			if (!(forwardSteer >= -1)) {
 				this.animation.CrossFade ("BACK");
-				jumpFlag = (bool)(false);
+				jumpFlag = false;
 			}
 		}
 	
