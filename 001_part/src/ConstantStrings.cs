@@ -170,25 +170,25 @@ public class ConstantStrings : UnityEngine.MonoBehaviour
 			if (lang == "en") {
 			} else {
 				if (lang == "fr" || lang == "fr-fr" || lang == "fr-ca" || lang == "fr-ch" || lang == "fr-lu" || lang == "fr-be") {
-					Constant_Init.SelectLanguage = (int)1;
+					Constant_Init.SelectLanguage = 1;
 				} else {
 					if (lang == "de" || lang == "de-de" || lang == "de-at" || lang == "de-li" || lang == "de-lu" || lang == "de-ch") {
-						Constant_Init.SelectLanguage = (int)2;
+						Constant_Init.SelectLanguage = 2;
 					} else {
 						if (lang == "da") {
-							Constant_Init.SelectLanguage = (int)3;
+							Constant_Init.SelectLanguage = 3;
 						} else {
 							if (lang == "nl" || lang == "nl-nl" || lang == "nl-be") {
-								Constant_Init.SelectLanguage = (int)4;
+								Constant_Init.SelectLanguage = 4;
 							} else {
 								if (lang == "it" || lang == "it-it" || lang == "it-ch") {
-									Constant_Init.SelectLanguage = (int)5;
+									Constant_Init.SelectLanguage = 5;
 								} else {
 									if (lang == "es" || lang == "es-es") {
-										Constant_Init.SelectLanguage = (int)6;
+										Constant_Init.SelectLanguage = 6;
 									} else {
 										if (lang == "pt" || lang == "pt-pt" || lang == "pt-br") {
-											Constant_Init.SelectLanguage = (int)7;
+											Constant_Init.SelectLanguage = 7;
 										}
 									}
 								}

@@ -4,11 +4,11 @@ public class Constant_Init : UnityEngine.MonoBehaviour
 		[System.NonSerialized]
 		public static int lapCount = 1;
 		[System.NonSerialized]
-		public static int noOfLaps = (int)1;
+		public static int noOfLaps = 1;
 		[System.NonSerialized]
-		public static int playerPosition = (int)5;
+		public static int playerPosition = 5;
 		[System.NonSerialized]
-		public static int noOfCars = (int)5;
+		public static int noOfCars = 5;
 		[System.NonSerialized]
 		public static float playerDistanceCrossed;
 		[System.NonSerialized]
@@ -20,30 +20,30 @@ public class Constant_Init : UnityEngine.MonoBehaviour
 		[System.NonSerialized]
 		public static int selectedLang;
 		[System.NonSerialized]
-		public static int gameState = (int)(-1);
+		public static int gameState = -1;
 		[System.NonSerialized]
 		public static float inputYacceleration;
 	
 		[System.NonSerialized]
-		public static bool IsTouchControls = (bool)false;
+		public static bool IsTouchControls = false;
 		[System.NonSerialized]
-		public static float inputxacceleration = (float)1.0f;
+		public static float inputxacceleration = 1.0f;
 		[System.NonSerialized]
-		public static int playerCarSpeed = (int)0;
+		public static int playerCarSpeed = 0;
 		[System.NonSerialized]
-		public static int selectedColor = (int)3;
+		public static int selectedColor = 3;
 		[System.NonSerialized]
 		public static int selectedCharacter;
 		[System.NonSerialized]
-		public static int positiontrackerlength = (int)300;
+		public static int positiontrackerlength = 300;
 		[System.NonSerialized]
-		public static int noOfLevels = (int)8;
+		public static int noOfLevels = 8;
 		[System.NonSerialized]
 		public static int SoundOffOn;
 		[System.NonSerialized]
 		public static int SelectLanguage;
 		[System.NonSerialized]
-		public static int maxNoOfLapCount = (int)6;
+		public static int maxNoOfLapCount = 6;
 		[System.NonSerialized]
 		public static int checkCount;
 		[System.NonSerialized]
@@ -53,20 +53,20 @@ public class Constant_Init : UnityEngine.MonoBehaviour
 		[System.NonSerialized]
 		public static System.String knockedOutCarName;
 		[System.NonSerialized]
-		public static int accelerationSign = (int)(-1);
+		public static int accelerationSign = -1;
 		[System.NonSerialized]
-		public static int LevelSelection = (int)1;
+		public static int LevelSelection = 1;
 	
 		public class states
 		{
-			public const int running = (int)0;
-			public const int playerHit = (int)(-50);
-			public const int respawn = (int)(-100);
+			public const int running = 0;
+			public const int playerHit = -50;
+			public const int respawn = -100;
 		}
 	
 		public class challenge
 		{
-			public const int npcBikeKnockOut = (int)23;
+			public const int npcBikeKnockOut = 23;
 		}
 	
 		public virtual void Main ()
