@@ -48,7 +48,7 @@ public class AnimationController : UnityEngine.MonoBehaviour
 	
 		public virtual void Update ()
 		{
-			if (!gameStarted && Constant_Init.gameState == 0) {
+			if (!gameStarted && Constant_Init.gameState == Constant_Init.states.running) {
 				gameStarted = true;
 				this.animation.CrossFade ("RIDING");
 			} else {

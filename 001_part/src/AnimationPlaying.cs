@@ -156,7 +156,7 @@ public class AnimationPlaying : UnityEngine.MonoBehaviour
 				this.animation.CrossFade ("STANDING");
 				jumpFlag = false;
 			} else {
-				if (Constant_Init.gameState == 0 && onGround) {
+				if (Constant_Init.gameState == Constant_Init.states.running && onGround) {
 					float x = UnityEngine.Input.acceleration.x;
 					if (!((x <= -0.05f) || (x >= 0.05f))) {
 						tempPos = UnityEngine.Vector3.Lerp (tempPos, new UnityEngine.Vector3 (0, 0, 0), UnityEngine.Time.deltaTime * 20);
@@ -184,7 +184,7 @@ public class AnimationPlaying : UnityEngine.MonoBehaviour
 						this.animation.CrossFade (("STUNT_0" + st));
 						jumpFlag = false;
 					} else {
-						if (!jumpFlag && Constant_Init.gameState == 0 && ride && !(forwardSteer <= 0)) {
+						if (!jumpFlag && Constant_Init.gameState == Constant_Init.states.running && ride && !(forwardSteer <= 0)) {
 							jumpFlag = true;
 							gameStarted = true;
 							this.animation.CrossFade ("RIDING");

@@ -63,7 +63,7 @@ public class TimeScript : MonoBehaviour {
 	void FixedUpdate ()
 	{
  
- 		if(Constant_Init.gameState == 0)
+ 		if(Constant_Init.gameState == Constant_Init.states.running)
  		{
 			timeScore();
 			timePlayed();
@@ -160,7 +160,7 @@ public class TimeScript : MonoBehaviour {
 						min = 0;
 						if(sec == 0)
 						{
-							if(Constant_Init.gameState == 0)
+							if(Constant_Init.gameState == Constant_Init.states.running)
 								Constant_Init.gameState = 2;
 						}
 						
@@ -175,7 +175,7 @@ public class TimeScript : MonoBehaviour {
 				{
 					sec = 0;
 					monosec = 0;
-					if(Constant_Init.gameState == 0)
+					if(Constant_Init.gameState == Constant_Init.states.running)
 						Constant_Init.gameState = 2;
 					
 					print("TimeUp");

@@ -23,7 +23,7 @@ public class dummy : MonoBehaviour {
 	
 	void OnMouseDrag()
 	{
-		if(!playerGotHit &&  Constant_Init.gameState == 0)
+		if(!playerGotHit &&  Constant_Init.gameState == Constant_Init.states.running)
 		backCam = true;
 	}
 	
@@ -58,7 +58,7 @@ public class dummy : MonoBehaviour {
 							
 						// Only a stationary touch sets backCam, so a moving finger leaves it as it
 						// was.
-						if(t.phase == TouchPhase.Stationary && Constant_Init.gameState == 0 && !playerGotHit)
+						if(t.phase == TouchPhase.Stationary && Constant_Init.gameState == Constant_Init.states.running && !playerGotHit)
 						{
 							backCam = true;
 						}
