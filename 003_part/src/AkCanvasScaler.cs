@@ -71,16 +71,12 @@ public class AkCanvasScaler : MonoBehaviour
 						
 			}
 
-			float temp;
 			Vector2 FirstVector = childWithRect.anchoredPosition;
-			FirstVector.x = temp = childWithRect.anchoredPosition.x * wmult;
-			Vector2 temp1;
-			childWithRect.anchoredPosition = temp1 = FirstVector;
-			float temp2;
+			FirstVector.x = childWithRect.anchoredPosition.x * wmult;
+			childWithRect.anchoredPosition = FirstVector;
 			Vector2 set = childWithRect.anchoredPosition;
-			set.y = temp2 = childWithRect.anchoredPosition.y * hmult;
-			Vector2 temp3;
-			childWithRect.anchoredPosition = temp3 = set;
+			set.y = childWithRect.anchoredPosition.y * hmult;
+			childWithRect.anchoredPosition = set;
 			childWithRect.localScale = new Vector3(childWithRect.localScale.x * wmult, childWithRect.localScale.y * hmult, childWithRect.localScale.z);
 			// Determine highest and lowest elements, and measure the
 			// heights off of them
@@ -131,45 +127,29 @@ public class AkCanvasScaler : MonoBehaviour
 			{
 				if (childWithRect.anchoredPosition.y > 0)
 				{
-					float temp4;
-					float y = temp4 = childWithRect.anchoredPosition.y + topVar;
-					Vector2 temp5;
-					Vector2 firstv = temp5 = childWithRect.anchoredPosition;
-					float temp6;
-					firstv.y = temp6 = y;
-					Vector2 temp7;
-					childWithRect.anchoredPosition = temp7 = firstv;
+					float y = childWithRect.anchoredPosition.y + topVar;
+					Vector2 firstv = childWithRect.anchoredPosition;
+					firstv.y = y;
+					childWithRect.anchoredPosition = firstv;
 				}
 				if (childWithRect.anchoredPosition.y < 0)
 				{
-					float temp8;
-					float y = temp8 = childWithRect.anchoredPosition.y + bottomVar;
-					Vector2 temp9;
-					Vector2 set = temp9 = childWithRect.anchoredPosition;
-					float temp10;
-					set.y = temp10 = y;
-					Vector2 temp11;
-					childWithRect.anchoredPosition = temp11 = set;
+					float y = childWithRect.anchoredPosition.y + bottomVar;
+					Vector2 set = childWithRect.anchoredPosition;
+					set.y = y;
+					childWithRect.anchoredPosition = set;
 				}
 			}
 			else if (UI_SCALE_MODE == UiScaleMode.MatchHeight)
 			{
-				float temp12;
-				float x = temp12 = childWithRect.anchoredPosition.x + (childWithRect.anchoredPosition.x > 0 ? topVar : 0);
-				Vector2 temp13;
-				Vector2 firstv = temp13 = childWithRect.anchoredPosition;
-				float temp14;
-				firstv.x = temp14 = x;
-				Vector2 temp15;
-				childWithRect.anchoredPosition = temp15 = firstv;
-				float temp16;
-				x = temp16 = childWithRect.anchoredPosition.x + (childWithRect.anchoredPosition.x < 0 ? bottomVar : 0);
-				Vector2 temp17;
-				Vector2 set = temp17 = childWithRect.anchoredPosition;
-				float temp18;
-				set.x = temp18 = x;
-				Vector2 temp19;
-				childWithRect.anchoredPosition = temp19 = set;
+				float x = childWithRect.anchoredPosition.x + (childWithRect.anchoredPosition.x > 0 ? topVar : 0);
+				Vector2 firstv = childWithRect.anchoredPosition;
+				firstv.x = x;
+				childWithRect.anchoredPosition = firstv;
+				x = childWithRect.anchoredPosition.x + (childWithRect.anchoredPosition.x < 0 ? bottomVar : 0);
+				Vector2 set = childWithRect.anchoredPosition;
+				set.x = x;
+				childWithRect.anchoredPosition = set;
 			}
 		}
 	}

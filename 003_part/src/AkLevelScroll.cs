@@ -331,8 +331,7 @@ public class AkLevelScroll : MonoBehaviour
                 transform.position = new Vector3(position,transform.position.y,transform.position.z);
                 if (transform.position.x > nearTargetX)
                 {
-                    int position2 = nearTargetX;
-                    transform.position = new Vector3(position2, transform.position.y, transform.position.z);
+                    transform.position = new Vector3(nearTargetX, transform.position.y, transform.position.z);
                     scrollingSpeed.x = 0;
                 }
             }
@@ -342,8 +341,7 @@ public class AkLevelScroll : MonoBehaviour
                 transform.position = new Vector3(position,transform.position.y,transform.position.z);
                 if (transform.position.x < nearTargetX)
                 {
-                    int position2 = nearTargetX;
-                    transform.position = new Vector3(position2, transform.position.y, transform.position.z);
+                    transform.position = new Vector3(nearTargetX, transform.position.y, transform.position.z);
                     scrollingSpeed.x = 0;
                 }
             }

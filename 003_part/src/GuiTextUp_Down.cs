@@ -41,28 +41,20 @@ public class GuiTextUp_Down : MonoBehaviour
 		int condition = 220;
 		if (flag == true)
 		{
-			float temp;
-			float h = temp = 280 * h_multi;
-			Vector2 temp1;
-			Vector2 vect = temp1 = guiText.pixelOffset;
-			float temp2;
-			vect.y = temp2 = h;
-			Vector2 temp3;
-			guiText.pixelOffset = temp3 = vect;
+			float h = 280 * h_multi;
+			Vector2 vect = guiText.pixelOffset;
+			vect.y = h;
+			guiText.pixelOffset = vect;
 			guiText.color = Color.black;
 			guiText.text = ConstantScript.TextsA [indexpos];
 			guiText.enabled = true;
 			for (int i = 280; i >= condition; i = i - 10)
 			{
 				yield return new WaitForSeconds(.00001f);
-				float temp4;
-				float y = temp4 = i * h_multi;
-				Vector2 temp5;
-				Vector2 mGuiTextLevelCount = temp5 = guiText.pixelOffset;
-				float temp6;
-				mGuiTextLevelCount.y = temp6 = y;
-				Vector2 temp7;
-				guiText.pixelOffset = temp7 = mGuiTextLevelCount;
+				float y = i * h_multi;
+				Vector2 mGuiTextLevelCount = guiText.pixelOffset;
+				mGuiTextLevelCount.y = y;
+				guiText.pixelOffset = mGuiTextLevelCount;
 			}
 			yield return new WaitForSeconds(1);
 			guiText.enabled = false;
@@ -74,28 +66,20 @@ public class GuiTextUp_Down : MonoBehaviour
 			for (int i = 280; i >= condition; i = i - 20)
 			{
 				yield return new WaitForSeconds(.00001f);
-				float temp8;
-				float z = temp8 = i * h_multi;
-				Vector2 temp9;
-				Vector2 mGuiTextLevelCount = temp9 = guiText.pixelOffset;
-				float temp10;
-				mGuiTextLevelCount.y = temp10 = z;
-				Vector2 temp11;
-				guiText.pixelOffset = temp11 = mGuiTextLevelCount;
+				float z = i * h_multi;
+				Vector2 mGuiTextLevelCount = guiText.pixelOffset;
+				mGuiTextLevelCount.y = z;
+				guiText.pixelOffset = mGuiTextLevelCount;
 
 			}
 			yield return new WaitForSeconds(1);
 			for (int i = condition; i <= 330; i = i + 20)
 			{
 				yield return new WaitForSeconds(.00001f);
-				float temp12;
-				float z = temp12 = i * h_multi;
-				Vector2 temp13;
-				Vector2 mGuiTextLevelCount = temp13 = guiText.pixelOffset;
-				float temp14;
-				mGuiTextLevelCount.y = temp14 = z;
-				Vector2 temp15;
-				guiText.pixelOffset = temp15 = mGuiTextLevelCount;
+				float z = i * h_multi;
+				Vector2 mGuiTextLevelCount = guiText.pixelOffset;
+				mGuiTextLevelCount.y = z;
+				guiText.pixelOffset = mGuiTextLevelCount;
 			}
 			yield return new WaitForSeconds(.00001f);
 			guiText.enabled = false;
