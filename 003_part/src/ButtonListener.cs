@@ -108,8 +108,6 @@ public class ButtonListener : MonoBehaviour
     //Update function to provide behaviour for each touch phase
     public virtual void Update()
     {
-        //Parameter is used to cretae temporary variable for true as passing unary operator "true" directly into the function is invalid
-        bool Boolean = true;
         OnUpdate();
         //If disabled don't do anything
         if (!isEnabled)
@@ -172,7 +170,7 @@ public class ButtonListener : MonoBehaviour
                         if (buttonRect.Contains(new Vector2(point.x, point.y)) && isSelected == 1)
                         {
                             isSelected = 0;
-                            if (scaleOnHold == Boolean)
+                            if (scaleOnHold)
                             {
                                 iTween.Stop(this.gameObject);
                                 iTween.ScaleTo(this.gameObject, iTween.Hash(
@@ -203,7 +201,7 @@ public class ButtonListener : MonoBehaviour
                         if (buttonRect.Contains(new Vector2(point.x, point.y)) && isSelected == 1)
                         {
                             isSelected = 0;
-                            if (scaleOnHold == Boolean)
+                            if (scaleOnHold)
                             {
                                 iTween.Stop(this.gameObject);
                                 iTween.ScaleTo(this.gameObject, iTween.Hash(
@@ -277,7 +275,7 @@ public class ButtonListener : MonoBehaviour
                         if (buttonRect.Contains(new Vector2(point.x, point.y)) && isSelected == 1)
                         {
                             isSelected = 0;
-                            if (scaleOnHold == Boolean)
+                            if (scaleOnHold)
                             {
                                 iTween.Stop(this.gameObject);
                                 iTween.ScaleTo(this.gameObject, iTween.Hash(
@@ -308,7 +306,7 @@ public class ButtonListener : MonoBehaviour
                         if (buttonRect.Contains(new Vector2(point.x, point.y)) && isSelected == 1)
                         {
                             isSelected = 0;
-                            if (scaleOnHold == Boolean)
+                            if (scaleOnHold)
                             {
                                 iTween.Stop(this.gameObject);
                                 iTween.ScaleTo(this.gameObject, iTween.Hash(
@@ -369,7 +367,7 @@ public class ButtonListener : MonoBehaviour
                     //if within rect all functions
                     isSelected = 0;
                     isRecting = 0;
-                    if (scaleOnHold == Boolean)
+                    if (scaleOnHold)
                     {
                         iTween.Stop(this.gameObject);
                         iTween.ScaleTo(this.gameObject, iTween.Hash(
@@ -424,7 +422,7 @@ public class ButtonListener : MonoBehaviour
                 isSelected = 1;
                 wasSelected = 1;
 				PositionBackUp = rectTransform.position;
-                if (scaleOnHold == Boolean)
+                if (scaleOnHold)
                 {
                     iTween.Stop(this.gameObject);
                     iTween.ScaleTo(this.gameObject, iTween.Hash(
@@ -443,7 +441,7 @@ public class ButtonListener : MonoBehaviour
             {
                 //Set to unselected
                 isSelected = 0;
-                if (scaleOnHold == Boolean)
+                if (scaleOnHold)
                 {
                     iTween.Stop(this.gameObject);
                     iTween.ScaleTo(this.gameObject, iTween.Hash(

@@ -43,7 +43,6 @@ public class ButtonToggle : ButtonListener
     }
     public virtual void respondToButtonClick()
     {
-        bool Boolean = true;
         tempTexture = rawImageComponent.texture;
         rawImageComponent.texture = heldTexture;
         heldTexture = tempTexture;
@@ -54,7 +53,7 @@ public class ButtonToggle : ButtonListener
         switch (buttonNumber)
         {
             case 1:
-            if (isOn == Boolean)
+            if (isOn)
             {
                 PlayerPrefs.SetInt("music", 1);
                 Monitor.isMusicOn = 1;
@@ -67,7 +66,7 @@ public class ButtonToggle : ButtonListener
 
             break;
             case 2:
-            if (isOn == Boolean)
+            if (isOn)
             {
                 PlayerPrefs.SetInt("effects", 1);
                 Monitor.isEffectsOn = 1;

@@ -178,9 +178,8 @@ GameOver
 
 	public void blinkDescriptionLabel ()
 	{
-		bool trueFalse = true;
 		descriptionLabel.text = descriptionStr;
-		if (descriptionLabel.active == trueFalse) {
+		if (descriptionLabel.active) {
 			descriptionLabel.active = false;
 		} else if (!(descriptionLabel.active)) {
 			descriptionLabel.active = true;
