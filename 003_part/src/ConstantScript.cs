@@ -14,10 +14,10 @@ public class ConstantScript : MonoBehaviour
 	public const int ENGINESTART = 4;
 
 	[NonSerialized]
-	public static string[] Texts = new string[]{string.Concat(" ", ConstantStrings.LevelCompleted), string.Concat(" ", ConstantStrings.TimeUp), string.Concat(" ", ConstantStrings.GameOver), string.Concat(" ", ConstantStrings.Pause_String)};
+	public static string[] Texts = new string[]{" " + ConstantStrings.LevelCompleted, " " + ConstantStrings.TimeUp, " " + ConstantStrings.GameOver, " " + ConstantStrings.Pause_String};
 
 	[NonSerialized]
-	public static string[] TextsA = new string[]{string.Concat(" ", ConstantStrings.crashed), string.Concat(" ", ConstantStrings.ParkedSuccessfully)};
+	public static string[] TextsA = new string[]{" " + ConstantStrings.crashed, " " + ConstantStrings.ParkedSuccessfully};
 
 	public virtual void  Main()
 	{

@@ -24,13 +24,13 @@ public class FirstScreenLanguageButton : MonoBehaviour
         // Each message gets a leading space joined to the front of the string for the current
         // language.
         ConstantScript.Texts = ((string[])(new string[] {
-            Boo.Lang.Runtime.RuntimeServices.op_Addition(" ", ConstantStrings.LevelCompleted), 
-            Boo.Lang.Runtime.RuntimeServices.op_Addition(" ", ConstantStrings.TimeUp),
-            Boo.Lang.Runtime.RuntimeServices.op_Addition(" ", ConstantStrings.GameOver),
-            Boo.Lang.Runtime.RuntimeServices.op_Addition(" ", ConstantStrings.Pause_String)}));
+            " " + ConstantStrings.LevelCompleted, 
+            " " + ConstantStrings.TimeUp,
+            " " + ConstantStrings.GameOver,
+            " " + ConstantStrings.Pause_String}));
         ConstantScript.TextsA = ((string[])(new string[] {
-    Boo.Lang.Runtime.RuntimeServices.op_Addition(" ", ConstantStrings.crashed),
-    Boo.Lang.Runtime.RuntimeServices.op_Addition(" ", ConstantStrings.ParkedSuccessfully)}));
+    " " + ConstantStrings.crashed,
+    " " + ConstantStrings.ParkedSuccessfully}));
     }
 
     public virtual void OnMouseUp()
