@@ -23,14 +23,14 @@ public class FirstScreenLanguageButton : MonoBehaviour
     {
         // Each message gets a leading space joined to the front of the string for the current
         // language.
-        ConstantScript.Texts = ((string[])(new string[] {
+        ConstantScript.Texts = new string[] {
             " " + ConstantStrings.LevelCompleted, 
             " " + ConstantStrings.TimeUp,
             " " + ConstantStrings.GameOver,
-            " " + ConstantStrings.Pause_String}));
-        ConstantScript.TextsA = ((string[])(new string[] {
+            " " + ConstantStrings.Pause_String};
+        ConstantScript.TextsA = new string[] {
     " " + ConstantStrings.crashed,
-    " " + ConstantStrings.ParkedSuccessfully}));
+    " " + ConstantStrings.ParkedSuccessfully};
     }
 
     public virtual void OnMouseUp()
