@@ -22,13 +22,13 @@ public class AudioControllingScript : MonoBehaviour {
 		
 		// Key 1 is hit, 2 is click, 3 is engine power-down and 4 is engine start; any other key
 		// plays nothing.
-		if(Key == 1)
+		if(Key == ConstantScript.HIT)
 			audio.PlayOneShot(hit);
-		else if(Key == 2)
+		else if(Key == ConstantScript.CLICKBUTTON)
 			audio.PlayOneShot(clickbutton);
-		else if(Key == 3)
+		else if(Key == ConstantScript.ENGINEPOWERDOWN)
 			audio.PlayOneShot(enginePowerDown);
-		else if(Key == 4)
+		else if(Key == ConstantScript.ENGINESTART)
 			audio.PlayOneShot(engineStart);
 	}
 }
