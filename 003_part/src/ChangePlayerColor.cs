@@ -24,7 +24,7 @@ public class ChangePlayerColor : MonoBehaviour
     /// <summary>
     /// Set to 0 when idle and 1 while MoveUp runs. MoveUp sets it back to 0.
     /// </summary>
-    private int flag = 0;
+    private int movingUp = 0;
     public virtual void Start()
     {
         if (label_knockOut != null)
@@ -37,10 +37,10 @@ public class ChangePlayerColor : MonoBehaviour
     public virtual void Update()
     {
         // A knock-out raised while the label is still moving stays set, and it is handled once
-        // flag returns to 0.
-        if (Constant_Init.knockOut && flag == 0)
+        // movingUp returns to 0.
+        if (Constant_Init.knockOut && movingUp == 0)
         {
-            flag = 1;
+            movingUp = 1;
             Constant_Init.knockOut = false;
             if (label_knockOut != null) StartCoroutine(MoveUp());
         }
@@ -54,7 +54,7 @@ public class ChangePlayerColor : MonoBehaviour
         // Going back to the saved start position lets the next knock-out rise from the same place.
         label_knockOut.rectTransform.position = actualPos;
         label_knockOut.gameObject.SetActive(false);
-        flag = 0;
+        movingUp = 0;
     }
     public virtual void Main()
     {

@@ -14,8 +14,8 @@ public class FirstScreenLanguageButton : MonoBehaviour
     public virtual void Awake()
     {
         // A value of -1 means no language has been saved yet.
-        int a = PlayerPrefs.GetInt("SelectedLang", -1);
-        if (a == -1) ConstantStrings.setSystemLanguage(); else Constant_Init.SelectLanguage = a;
+        int savedLanguage = PlayerPrefs.GetInt("SelectedLang", -1);
+        if (savedLanguage == -1) ConstantStrings.setSystemLanguage(); else Constant_Init.SelectLanguage = savedLanguage;
         ConstantStrings.setLanguageStrings(Constant_Init.SelectLanguage);
         guiTexture.texture = LanguageTexture[Constant_Init.SelectLanguage];
     }

@@ -36,10 +36,10 @@ public class GuiTextUp_Down : MonoBehaviour
 		}
 	}
 
-	public virtual IEnumerator Down(int indexpos, string str, bool flag)
+	public virtual IEnumerator Down(int indexpos, string str, bool showMessage)
 	{
 		int condition = 220;
-		if (flag == true)
+		if (showMessage == true)
 		{
 			float h = 280 * h_multi;
 			Vector2 vect = guiText.pixelOffset;
@@ -52,9 +52,9 @@ public class GuiTextUp_Down : MonoBehaviour
 			{
 				yield return new WaitForSeconds(.00001f);
 				float y = i * h_multi;
-				Vector2 mGuiTextLevelCount = guiText.pixelOffset;
-				mGuiTextLevelCount.y = y;
-				guiText.pixelOffset = mGuiTextLevelCount;
+				Vector2 offset = guiText.pixelOffset;
+				offset.y = y;
+				guiText.pixelOffset = offset;
 			}
 			yield return new WaitForSeconds(1);
 			guiText.enabled = false;
@@ -66,20 +66,20 @@ public class GuiTextUp_Down : MonoBehaviour
 			for (int i = 280; i >= condition; i = i - 20)
 			{
 				yield return new WaitForSeconds(.00001f);
-				float z = i * h_multi;
-				Vector2 mGuiTextLevelCount = guiText.pixelOffset;
-				mGuiTextLevelCount.y = z;
-				guiText.pixelOffset = mGuiTextLevelCount;
+				float y = i * h_multi;
+				Vector2 offset = guiText.pixelOffset;
+				offset.y = y;
+				guiText.pixelOffset = offset;
 
 			}
 			yield return new WaitForSeconds(1);
 			for (int i = condition; i <= 330; i = i + 20)
 			{
 				yield return new WaitForSeconds(.00001f);
-				float z = i * h_multi;
-				Vector2 mGuiTextLevelCount = guiText.pixelOffset;
-				mGuiTextLevelCount.y = z;
-				guiText.pixelOffset = mGuiTextLevelCount;
+				float y = i * h_multi;
+				Vector2 offset = guiText.pixelOffset;
+				offset.y = y;
+				guiText.pixelOffset = offset;
 			}
 			yield return new WaitForSeconds(.00001f);
 			guiText.enabled = false;
