@@ -38,7 +38,7 @@ GameOver
 		headingStr = string.Empty;
 		descriptionStr = string.Empty;
 		descriptionLabel.active = false;
-		if ((star_1) != null) {
+		if (star_1 != null) {
 			star_1.localScale = Vector3.zero;
 			star_2.localScale = Vector3.zero;
 			star_3.localScale = Vector3.zero;
@@ -80,11 +80,11 @@ GameOver
 
 	public void setTimes ()
 	{
-		int totalMilliSeconds = (Monitor.timeTaken);
-		int secondsTemp = ((totalMilliSeconds) / 100);
-		string mins = string.Empty + (((secondsTemp) / 60));
-		string secs = string.Empty + (((secondsTemp) % 60));
-		string monoSecs = string.Empty + (((totalMilliSeconds) % 100));
+		int totalMilliSeconds = Monitor.timeTaken;
+		int secondsTemp = totalMilliSeconds / 100;
+		string mins = string.Empty + (secondsTemp / 60);
+		string secs = string.Empty + (secondsTemp % 60);
+		string monoSecs = string.Empty + (totalMilliSeconds % 100);
 		if (int.Parse(mins) < 10) {
 			mins = "0" + mins;
 		}
@@ -94,13 +94,13 @@ GameOver
 		if (int.Parse(monoSecs) < 10) {
 			monoSecs = "0" + monoSecs;
 		}
-		timeTaken.text = string.Empty + (ConstantStrings.TIME_TAKEN) + ": " + mins + ":" + secs
+		timeTaken.text = string.Empty + ConstantStrings.TIME_TAKEN + ": " + mins + ":" + secs
 			+ ":" + monoSecs;
-		totalMilliSeconds = (PlayerPrefs.GetInt("bestTime_" + Constant_Init.LevelSelection));
-		secondsTemp = ((totalMilliSeconds) / 100);
-		mins = string.Empty + (((secondsTemp) / 60));
-		secs = string.Empty + (((secondsTemp) % 60));
-		monoSecs = string.Empty + (((totalMilliSeconds) % 100));
+		totalMilliSeconds = PlayerPrefs.GetInt("bestTime_" + Constant_Init.LevelSelection);
+		secondsTemp = totalMilliSeconds / 100;
+		mins = string.Empty + (secondsTemp / 60);
+		secs = string.Empty + (secondsTemp % 60);
+		monoSecs = string.Empty + (totalMilliSeconds % 100);
 		if (int.Parse(mins) < 10) {
 			mins = "0" + mins;
 		}
@@ -110,15 +110,15 @@ GameOver
 		if (int.Parse(monoSecs) < 10) {
 			monoSecs = "0" + monoSecs;
 		}
-		timeBest.text = string.Empty + (ConstantStrings.BEST_TIME) + ": " + mins + ":" + secs
+		timeBest.text = string.Empty + ConstantStrings.BEST_TIME + ": " + mins + ":" + secs
 			+ ":" + monoSecs;
-		print ("prevTimeTaken: " + (Monitor.prevTimeTaken));
-		if ((Monitor.prevTimeTaken) != 0) {
-			totalMilliSeconds = (Monitor.prevTimeTaken);
-			secondsTemp = ((totalMilliSeconds) / 100);
-			mins = string.Empty + (((secondsTemp) / 60));
-			secs = string.Empty + (((secondsTemp) % 60));
-			monoSecs = string.Empty + (((totalMilliSeconds) % 100));
+		print ("prevTimeTaken: " + Monitor.prevTimeTaken);
+		if (Monitor.prevTimeTaken != 0) {
+			totalMilliSeconds = Monitor.prevTimeTaken;
+			secondsTemp = totalMilliSeconds / 100;
+			mins = string.Empty + (secondsTemp / 60);
+			secs = string.Empty + (secondsTemp % 60);
+			monoSecs = string.Empty + (totalMilliSeconds % 100);
 			if (int.Parse(mins) < 10) {
 				mins = "0" + mins;
 			}
@@ -128,7 +128,7 @@ GameOver
 			if (int.Parse(monoSecs) < 10) {
 				monoSecs = "0" + monoSecs;
 			}
-			timeBest.text = timeBest.text + "\n" + (ConstantStrings.PREVIOUS_BEST_TIME) + ": " +
+			timeBest.text = timeBest.text + "\n" + ConstantStrings.PREVIOUS_BEST_TIME + ": " +
 				mins + ":" + secs + ":" + monoSecs;
 		}
 	}
@@ -162,7 +162,7 @@ GameOver
 				star_3.localScale = new Vector3(5,5,5);
 				iTween.ScaleTo(star_3.gameObject,iTween.Hash("scale",new Vector3(1.1f,1) ,"time",0.25f,"easetype",iTween.EaseType.easeInSine,"oncomplete","vibrateSelf","oncompletetarget",this.gameObject));
 			}
-			if ((Monitor.timeTaken) == (PlayerPrefs.GetInt("bestTime_" + Constant_Init.LevelSelection))) {
+			if (Monitor.timeTaken == PlayerPrefs.GetInt("bestTime_" + Constant_Init.LevelSelection)) {
 				yield return new WaitForSeconds (0.7f);
 				bestTimeBadge.localScale = new Vector3(5,5,5);
 				iTween.ScaleTo(bestTimeBadge.gameObject,iTween.Hash("scale",new Vector3(1.1f,1) ,"time",0.25f,"easetype",iTween.EaseType.easeInSine,"oncomplete","vibrateSelf","oncompletetarget",this.gameObject));
@@ -181,7 +181,7 @@ GameOver
 		descriptionLabel.text = descriptionStr;
 		if (descriptionLabel.active) {
 			descriptionLabel.active = false;
-		} else if (!(descriptionLabel.active)) {
+		} else if (!descriptionLabel.active) {
 			descriptionLabel.active = true;
 		}
 		iTween.ScaleTo(this.gameObject,iTween.Hash("scale",actualScale ,"time",0.55f,"oncomplete","blinkDescriptionLabel","oncompletetarget",this.gameObject));
