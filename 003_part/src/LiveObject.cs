@@ -8,8 +8,7 @@ using UnityEngine;
 public class LiveObject : MonoBehaviour {
 static public bool isCreated;
  new void Start () {
-		bool flag = true;
-        if (isCreated == flag)
+        if (isCreated)
         {
      		Destroy (gameObject);
         }

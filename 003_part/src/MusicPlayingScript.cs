@@ -16,7 +16,6 @@ MusicPlayingScript
 	public static MusicPlayingScript @delegate;
 	public void Awake ()
 	{
-		bool trueFalse = true;
 		DontDestroyOnLoad(this.transform.gameObject);
 		targetMusicFlag = "menu";
 		if (PlayerPrefs.GetInt("music") == 0) {
@@ -25,7 +24,7 @@ MusicPlayingScript
 		if (PlayerPrefs.GetInt("effects") == 0) {
 			PlayerPrefs.SetInt("effects",1);
 		}
-		if (isCreated == trueFalse) {
+		if (isCreated) {
 			Destroy(this.transform.gameObject);
 			return;
 		}
@@ -51,7 +50,6 @@ MusicPlayingScript
 
 	public void Update ()
 	{
-		bool trueFalse = true;
 		if (Monitor.isMusicOn == 1 && currentMusicFlag != targetMusicFlag) {
 			if (targetMusicFlag == "menu") {
 				backgroungMusic.Play ();
@@ -61,7 +59,7 @@ MusicPlayingScript
 			}
 			currentMusicFlag = targetMusicFlag;
 		}
-		if (Monitor.isMusicOn == 2 && backgroungMusic.isPlaying == trueFalse) {
+		if (Monitor.isMusicOn == 2 && backgroungMusic.isPlaying) {
 			backgroungMusic.Stop ();
 			currentMusicFlag = string.Empty;
 		}

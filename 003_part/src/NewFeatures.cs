@@ -36,7 +36,6 @@ public class NewFeatures : MonoBehaviour {
 	
 	// Use this for initialization
 	 new void  Start () {
-		bool condition=true;
 		if(selectLevelName==SelectLevelName.oneOnOne){
 			Monitor.isOneOnOneRace = true;
 		}
@@ -143,7 +142,7 @@ public class NewFeatures : MonoBehaviour {
 		StartCoroutine(LevelNameDisplay());
 		// Only the object named PlayerCar controls the jump button; on any other object the button
 		// keeps its current state.
-		if(gameObject.name == "PlayerCar" && jumpButton == condition)
+		if(gameObject.name == "PlayerCar" && jumpButton)
 		{			
 			Monitor.delegateObject.jumpButton.gameObject.SetActive(true);
 		}

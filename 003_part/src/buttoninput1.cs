@@ -42,7 +42,6 @@ buttoninput1
 
 	public void LateUpdate ()
 	{
-		bool trueFalse = true;
 		if (Monitor.gameStatus == 1) {
 			notExecuted = true;
 			Monitor.currentOvertakesCount = 0;
@@ -73,12 +72,12 @@ buttoninput1
 					1000);
 			}
 		}
-		if ((Constant_Init.gameState) == 1 && notExecuted == trueFalse) {
+		if ((Constant_Init.gameState) == 1 && notExecuted) {
 			notExecuted = false;
 			writeStats ();
 			StartCoroutine(wait ());
 		} else if ((Constant_Init.gameState) == 2
-			&& notExecuted == trueFalse) {
+			&& notExecuted) {
 			notExecuted = false;
 			writeStats ();
 			StartCoroutine(wait1 ());
