@@ -54,11 +54,9 @@ public class SmoothFollow : MonoBehaviour
 		transform.position = target.position;
 		transform.position = (transform.position - currentRotation * Vector3.forward * distance);
 
-		float temp;
 		Vector3 set = transform.position;
-		set.y = temp = currentHeight;
-		Vector3 temp1;
-		transform.position = temp1 = set;
+		set.y = currentHeight;
+		transform.position = set;
 
 		transform.LookAt(target);
 	}
