@@ -53,17 +53,17 @@ public class NewFeatures : MonoBehaviour {
 		// only the y of each world position; Monitor.arrangedPos therefore needs at least four
 		// entries.
 		pos[1] = Monitor.arrangedPos[1];
-		Vector3 jj = Monitor.delegateObject.textDisKnockOut.rectTransform.position;
-		jj.y = pos[1];
-		Monitor.delegateObject.textDisKnockOut.rectTransform.position = jj;
+		Vector3 knockOutPos = Monitor.delegateObject.textDisKnockOut.rectTransform.position;
+		knockOutPos.y = pos[1];
+		Monitor.delegateObject.textDisKnockOut.rectTransform.position = knockOutPos;
 		pos[1] = Monitor.arrangedPos[2];
-		Vector3 pp = Monitor.delegateObject.textDisTime.rectTransform.position;
-		pp.y = pos[1];
-		Monitor.delegateObject.textDisTime.rectTransform.position = pp;
+		Vector3 timePos = Monitor.delegateObject.textDisTime.rectTransform.position;
+		timePos.y = pos[1];
+		Monitor.delegateObject.textDisTime.rectTransform.position = timePos;
 		pos[1] = Monitor.arrangedPos[3];
-		Vector3 dd = Monitor.delegateObject.textDisPosition.rectTransform.position;
-		dd.y = pos[1];
-		Monitor.delegateObject.textDisPosition.rectTransform.position = dd;
+		Vector3 positionPos = Monitor.delegateObject.textDisPosition.rectTransform.position;
+		positionPos.y = pos[1];
+		Monitor.delegateObject.textDisPosition.rectTransform.position = positionPos;
 		
 		// Hides all three labels first, so a label left active in the scene shows only if its flag
 		// is set.
@@ -85,18 +85,18 @@ public class NewFeatures : MonoBehaviour {
 			// Knockout and time already sit at slots 1 and 2, so this rewrite leaves time where
 			// the default put it.
 			pos[2] = Monitor.arrangedPos[2];
-			Vector3 ii = Monitor.delegateObject.textDisTime.rectTransform.position;
-			ii.y = pos[2];
-			Monitor.delegateObject.textDisTime.rectTransform.position = ii;
+			Vector3 timeArranged = Monitor.delegateObject.textDisTime.rectTransform.position;
+			timeArranged.y = pos[2];
+			Monitor.delegateObject.textDisTime.rectTransform.position = timeArranged;
 		}
 		else if(display_knockOut && display_Position)
 		{
 			// Position moves up from slot 3 to slot 2 to fill the gap left by the hidden time
 			// label.
 			pos[2] = Monitor.arrangedPos[2];
-			Vector3 op = Monitor.delegateObject.textDisPosition.rectTransform.position;
-			op.y = pos[2];
-			Monitor.delegateObject.textDisPosition.rectTransform.position = op;
+			Vector3 positionArranged = Monitor.delegateObject.textDisPosition.rectTransform.position;
+			positionArranged.y = pos[2];
+			Monitor.delegateObject.textDisPosition.rectTransform.position = positionArranged;
 			
 		}
 		else if(display_Time && display_Position)
@@ -104,30 +104,30 @@ public class NewFeatures : MonoBehaviour {
 			// Without knockout, time takes slot 1 and position slot 2, so time sits on top with
 			// position just below it.
 			pos[1] = Monitor.arrangedPos[1];
-			Vector3 kk = Monitor.delegateObject.textDisTime.rectTransform.position;
-			kk.y = pos[1];
-			Monitor.delegateObject.textDisTime.rectTransform.position = kk;
+			Vector3 timeArranged = Monitor.delegateObject.textDisTime.rectTransform.position;
+			timeArranged.y = pos[1];
+			Monitor.delegateObject.textDisTime.rectTransform.position = timeArranged;
 			
 			pos[2] = Monitor.arrangedPos[2];
-			Vector3 dogg = Monitor.delegateObject.textDisPosition.rectTransform.position;
-			dogg.y = pos[2];
-			Monitor.delegateObject.textDisPosition.rectTransform.position = dogg;
+			Vector3 positionArranged = Monitor.delegateObject.textDisPosition.rectTransform.position;
+			positionArranged.y = pos[2];
+			Monitor.delegateObject.textDisPosition.rectTransform.position = positionArranged;
 		}
 		else if(display_Time)
 		{
 			pos[1] = Monitor.arrangedPos[1];
-			Vector3 fLL = Monitor.delegateObject.textDisTime.rectTransform.position;
-			fLL.y = pos[1];
-			Monitor.delegateObject.textDisTime.rectTransform.position = fLL;
+			Vector3 timeArranged = Monitor.delegateObject.textDisTime.rectTransform.position;
+			timeArranged.y = pos[1];
+			Monitor.delegateObject.textDisTime.rectTransform.position = timeArranged;
 		}
 		else if(display_Position)
 		{
 			// Position alone moves to the top slot; knockout alone matches no branch and stays at
 			// its default slot 1.
 			pos[1] = Monitor.arrangedPos[1];
-			Vector3 cc = Monitor.delegateObject.textDisPosition.rectTransform.position;
-			cc.y = pos[1];
-			Monitor.delegateObject.textDisPosition.rectTransform.position = cc;
+			Vector3 positionArranged = Monitor.delegateObject.textDisPosition.rectTransform.position;
+			positionArranged.y = pos[1];
+			Monitor.delegateObject.textDisPosition.rectTransform.position = positionArranged;
 		}
 		//---------------------------------Nemaing The Level  Name Here ----------------------------
 		if(selectLevelName == SelectLevelName.oneOnOne)

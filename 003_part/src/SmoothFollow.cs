@@ -54,9 +54,9 @@ public class SmoothFollow : MonoBehaviour
 		transform.position = target.position;
 		transform.position = (transform.position - currentRotation * Vector3.forward * distance);
 
-		Vector3 set = transform.position;
-		set.y = currentHeight;
-		transform.position = set;
+		Vector3 newPosition = transform.position;
+		newPosition.y = currentHeight;
+		transform.position = newPosition;
 
 		transform.LookAt(target);
 	}
