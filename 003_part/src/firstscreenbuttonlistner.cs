@@ -196,11 +196,11 @@ public GameObject CharacterColorGameObject;
 
 	public virtual void  Start (){
 		print ("first screen buttontransform.name = " + transform.name);
-		int selectedLang = PlayerPrefs.GetInt("SelectedLang", -1);
-		if(selectedLang == -1)
+		int savedLang = PlayerPrefs.GetInt("SelectedLang", -1);
+		if(savedLang == -1)
 			Constant_Strings.setSystemLanguage();
 		else
-			Constant_Init.selectedLang = selectedLang;
+			Constant_Init.selectedLang = savedLang;
 		
 		Constant_Init.gameState=-1;
 		
