@@ -176,7 +176,7 @@ public class ScreenCameraTests : GameTest
 		Host.Send(levels[3], "OnMouseUp");
 		Assert.Equal("LevelScene", Application.loadedLevelName);
 		Host.Send(levels[2], "OnMouseUp");
-		Assert.Equal("level_2", Application.loadedLevelName); // level 2 + setvalue 2
+		Assert.Equal("level_2", Application.loadedLevelName); // level 2 + areaLevelOffset 2
 		Assert.Equal(2, LevelOpeningScript.Level);
 		Assert.True(loading.enabled);
 		Frames(1);

@@ -6,7 +6,7 @@ using UnityEngine;
 public class LevelOpeningScript : MonoBehaviour
 {
 	[NonSerialized]
-	public static int setvalue;
+	public static int areaLevelOffset;
 	private int level_to_open;
 	public Texture2D levelTexture_Normal;
 	public Texture2D levelTexture_Glow;
@@ -52,7 +52,7 @@ public class LevelOpeningScript : MonoBehaviour
 	{
 		if (PlayrePrefValue >= 0)
 		{
-			level_to_open = LevelValue + setvalue;
+			level_to_open = LevelValue + areaLevelOffset;
 			Level = LevelValue;
 			if (PlayrePrefValue == 0)
 				this.guiTexture.texture = levelTexture_Normal;

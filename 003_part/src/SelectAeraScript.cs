@@ -48,7 +48,7 @@ public class SelectAeraScript : MonoBehaviour
 		if (Normal_And_Glow)
 		{
 			this.guiTexture.texture = selectAeraTexture[0];
-			LevelOpeningScript.setvalue = thisAreaValue;
+			LevelOpeningScript.areaLevelOffset = thisAreaValue;
 		}
 		else
 		{
