@@ -43,9 +43,9 @@ public class SelectAeraScript : MonoBehaviour
 			this.guiTexture.texture = lockSelectAreaTexture[1];
 	}
 
-	public virtual IEnumerator Area(bool Normal_And_Glow)
+	public virtual IEnumerator Area(bool pressed)
 	{
-		if (Normal_And_Glow)
+		if (pressed)
 		{
 			this.guiTexture.texture = selectAeraTexture[0];
 			LevelOpeningScript.areaLevelOffset = thisAreaValue;
