@@ -143,7 +143,7 @@ buttoninput1
 		OneTwoThreeGo.texture = threeNumber;
 		MusicPlayingScript.source.PlayOneShot (ting);
 		yield return new WaitForSeconds (1);
-		Constant_Init.gameState = 0;
+		Constant_Init.gameState = Constant_Init.states.running;
 		OneTwoThreeGo.texture = go;
 		Monitor.timeTaken = (int)((Time.time) * 100);
 		Monitor.prevTimeTaken = 0;

@@ -12,7 +12,7 @@ public class positiontracker : MonoBehaviour
 
 	public virtual void  Update()
 	{
-		if (Constant_Init.gameState == 0)
+		if (Constant_Init.gameState == Constant_Init.states.running)
 		{
 			var PlayerPos = Constant_Init.noOfCars;
 			for (int i = 0; i < Constant_Init.cPlayerDistanceCrossed.Length; i++)

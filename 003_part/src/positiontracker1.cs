@@ -25,7 +25,7 @@ positiontracker1
 
 	public void Update ()
 	{
-		if (Constant_Init.gameState == 0) {
+		if (Constant_Init.gameState == Constant_Init.states.running) {
 			int newPlayerPosition = (Constant_Init.cPlayerDistanceCrossed.Length) +
 				1;
 			for (int i = 0; i < Constant_Init.cPlayerDistanceCrossed.Length; i ++){
