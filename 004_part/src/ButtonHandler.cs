@@ -42,7 +42,7 @@ public class ButtonHandler : MonoBehaviour
     {
         // The activeSelf check makes this run once per crash, not every frame while the state
         // stays -100.
-        if (Constant_Init.gameState == -100 && !crashAlert.gameObject.activeSelf)
+        if (Constant_Init.gameState == Constant_Init.states.respawn && !crashAlert.gameObject.activeSelf)
         {
             crashAlert.gameObject.SetActive(true);
 
@@ -54,7 +54,7 @@ public class ButtonHandler : MonoBehaviour
             Monitor.gameStatus = 0;
             Time.timeScale = 0.000001f;
         }
-        else if(Constant_Init.gameState == 0 && crashAlert.gameObject.activeSelf)
+        else if(Constant_Init.gameState == Constant_Init.states.running && crashAlert.gameObject.activeSelf)
         {
             crashAlert.gameObject.SetActive(false);
             Monitor.gameStatus = 3;
@@ -73,7 +73,7 @@ public class ButtonHandler : MonoBehaviour
     public void onContinue()
     {
         // Only sets the state; the next Update hides the panel and restores the time scale.
-        Constant_Init.gameState = 0;
+        Constant_Init.gameState = Constant_Init.states.running;
     }
 
     public void onHome()

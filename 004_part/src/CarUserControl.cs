@@ -162,7 +162,7 @@ public class CarUserControl : MonoBehaviour
             }
 
             //animation start
-            if (car.CurrentSpeed > 3 && Constant_Init.gameState == 0)
+            if (car.CurrentSpeed > 3 && Constant_Init.gameState == Constant_Init.states.running)
             {
                 animationPlayingScript.ride = true;
                 animationPlayingScript.wheelie = false;
@@ -170,7 +170,7 @@ public class CarUserControl : MonoBehaviour
                 wheelieFlag = true;
                 startFlag = true;
             }
-            else if (car.CurrentSpeed > 2 && car.CurrentSpeed <= 3 && Constant_Init.gameState == 0 && wheelieFlag == false && startFlag == false)
+            else if (car.CurrentSpeed > 2 && car.CurrentSpeed <= 3 && Constant_Init.gameState == Constant_Init.states.running && wheelieFlag == false && startFlag == false)
             {
                 animationPlayingScript.wheelie = true;
                 animationPlayingScript.ride = true;
@@ -178,30 +178,30 @@ public class CarUserControl : MonoBehaviour
                 // every effect off is skipped.
                 fovStart = true;
             }
-            else if (car.CurrentSpeed > 2 && car.CurrentSpeed <= 10 && Constant_Init.gameState == 0 && wheelieFlag == true)
+            else if (car.CurrentSpeed > 2 && car.CurrentSpeed <= 10 && Constant_Init.gameState == Constant_Init.states.running && wheelieFlag == true)
             {
                 animationPlayingScript.ride = true;
                 animationPlayingScript.jumpFlagSpeed = true;
             }
-            else if (Constant_Init.gameState == 0 && car.CurrentSpeed <= 0)
+            else if (Constant_Init.gameState == Constant_Init.states.running && car.CurrentSpeed <= 0)
             {
                 animationPlayingScript.ride = false;
                 animationPlayingScript.wheelie = false;
             }
             // The exhaust flicker starts once, and only while the state is none of 0, 1 or 2.
-            if ((Constant_Init.gameState != 0) && (Constant_Init.gameState != 1) && (Constant_Init.gameState != 2) && startEffect == true)
+            if ((Constant_Init.gameState != Constant_Init.states.running) && (Constant_Init.gameState != 1) && (Constant_Init.gameState != 2) && startEffect == true)
             {
                 startEffect = false;
                 StartCoroutine(starting());
             }
-            if (car.CurrentSpeed > 0 && Constant_Init.gameState == 0)
+            if (car.CurrentSpeed > 0 && Constant_Init.gameState == Constant_Init.states.running)
             {
                 // The riding clip plays faster as the bike speeds up. At speed 50 the clip speed
                 // is 0.02 × 50 = 1.0.
                 animationPlayingScript.animation["RIDING"].speed = car.CurrentSpeed * 0.02f;
             }
             //animation end
-            if (car.CurrentSpeed >= car.maxSpeed - 10f && Constant_Init.gameState == 0)
+            if (car.CurrentSpeed >= car.maxSpeed - 10f && Constant_Init.gameState == Constant_Init.states.running)
             {
                 if (car.CurrentSpeed >= car.maxSpeed - 2f)
                 {
@@ -311,7 +311,7 @@ public class CarUserControl : MonoBehaviour
                         // The finishing place decides the result: third place or better gives
                         // state 1, anything else gives state 2. State 2 is only set if the race
                         // was still running, so an end state that is already set is kept.
-                        if ((Constant_Init.gameState == 0) && (Constant_Init.playerPosition <= 3))
+                        if ((Constant_Init.gameState == Constant_Init.states.running) && (Constant_Init.playerPosition <= 3))
                         {
                             Constant_Init.gameState = 1;
                             mobileInputFlag = true;
@@ -320,7 +320,7 @@ public class CarUserControl : MonoBehaviour
                         }
                         else
                         {
-                            if (Constant_Init.gameState == 0)
+                            if (Constant_Init.gameState == Constant_Init.states.running)
                             {
                                 Constant_Init.gameState = 2;
                             }
@@ -352,7 +352,7 @@ public class CarUserControl : MonoBehaviour
                     forward = 1.0f;
                 }
             }
-            else if (Constant_Init.gameState == 0)
+            else if (Constant_Init.gameState == Constant_Init.states.running)
             {
                 forward = 1.0f;
                 breakFlag = false;
@@ -417,7 +417,7 @@ public class CarUserControl : MonoBehaviour
             {
                 tempPos = Vector3.Lerp(tempPos, new Vector3(movement * 1.75f, 0, 0), Time.deltaTime * 10);
             }
-            if (Constant_Init.gameState == 0)
+            if (Constant_Init.gameState == Constant_Init.states.running)
             {
                 // On phone platforms the bike steers with the smoothed tilt. Everywhere else it
                 // steers with the horizontal axis. Once the race is no longer running, Move gets
@@ -438,13 +438,13 @@ public class CarUserControl : MonoBehaviour
 
             // Smoke shows while any throttle or brake is applied during the race. Outside the
             // race, water and smoke are both turned off.
-            if (((forward > 0) || (forward < 0)) && (Constant_Init.gameState == 0))
+            if (((forward > 0) || (forward < 0)) && (Constant_Init.gameState == Constant_Init.states.running))
             {
                 Smoke(true);
             }
             else
             {
-                if ((forward == 0) && (Constant_Init.gameState == 0))
+                if ((forward == 0) && (Constant_Init.gameState == Constant_Init.states.running))
                 {
                     Smoke(false);
                 }

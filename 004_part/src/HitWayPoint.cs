@@ -13,13 +13,13 @@ public class HitWayPoint : MonoBehaviour {
 	}
 	
 	void OnTriggerStay(Collider hit){
-		if (hit.gameObject.tag == "WayPointWall" && Constant_Init.gameState == 0){
+		if (hit.gameObject.tag == "WayPointWall" && Constant_Init.gameState == Constant_Init.states.running){
 			OnWay = true;
 		}
 	}
 	
 	IEnumerator OnTriggerExit(Collider hit){
-		if (hit.gameObject.tag == "WayPointWall" && Constant_Init.gameState == 0) {
+		if (hit.gameObject.tag == "WayPointWall" && Constant_Init.gameState == Constant_Init.states.running) {
 			// Because the handler is a coroutine, this delay does not stall the frame.
 			yield return new WaitForSeconds(1);
 			OnWay = false;

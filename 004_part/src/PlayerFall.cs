@@ -39,7 +39,7 @@ public class PlayerFall : MonoBehaviour {
 			Constant_Init.checkCount++;   //Check how many cars have reached CheckPoint. 
 			
 			//chk for Fail knock off condition
-			if ((Constant_Init.gameState == 0) && 
+			if ((Constant_Init.gameState == Constant_Init.states.running) && 
 			    (Constant_Init.checkCount == VehicleSelection.totalCars - Constant_Init.checkPointCount)) {
 				parentCar = transform.parent.gameObject;
 				Constant_Init.gameState = 2;	//set state to 'You Lost'
@@ -47,7 +47,7 @@ public class PlayerFall : MonoBehaviour {
 				Constant_Init.knockOut = true;		//need to knock me off now.
 			}
 			//chk for win condition
-			else if ((Constant_Init.gameState == 0) &&
+			else if ((Constant_Init.gameState == Constant_Init.states.running) &&
 			         ((VehicleSelection.totalCars - Constant_Init.checkPointCount) == 2))
 			{
 				print ("Win");
@@ -65,7 +65,7 @@ public class PlayerFall : MonoBehaviour {
 		
 		// Speed and time pickups are destroyed on touch, and their Jump variants count only while
 		// PlayerJump.jumpFlag is set.
-		if (hit.gameObject.tag == "JumpCollider" && (PlayerJump.jumpFlag == false) && (Constant_Init.gameState == 0)) {
+		if (hit.gameObject.tag == "JumpCollider" && (PlayerJump.jumpFlag == false) && (Constant_Init.gameState == Constant_Init.states.running)) {
 			hitWallsScript.jumpCollider = true;
 		}
 		else if (hit.gameObject.tag == "Speed") {

@@ -15,7 +15,7 @@ public class RearCamera : MonoBehaviour {
 	void Update () {
 	}
 	void OnMouseDrag(){
-		if (Constant_Init.gameState == 0) {
+		if (Constant_Init.gameState == Constant_Init.states.running) {
 			CameraControl.backCam = true;
 		}
 	}
