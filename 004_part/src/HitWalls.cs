@@ -19,7 +19,7 @@ public class HitWalls : MonoBehaviour {
 	public Transform root;
 	bool shakeCamFlag = true;
 	bool flag = true;
-	int flagNum = 3;
+	int jumpFlagDelay = 3;
 	public AnimationPlaying animPlayingScript;
 	public Transform blackCam;
 	public bool jumpCollider;
@@ -147,9 +147,9 @@ public class HitWalls : MonoBehaviour {
 	}
 	IEnumerator jump()
 	{
-		// flagNum is 3, so the jump flag rises three seconds after the crash and clears half a
-		// second later, along with gameStarted.
-		yield return new WaitForSeconds (flagNum);
+		// jumpFlagDelay is 3, so the jump flag rises three seconds after the crash and clears
+		// half a second later, along with gameStarted.
+		yield return new WaitForSeconds (jumpFlagDelay);
 		animPlayingScript.jumpFlag = true;
 		yield return new WaitForSeconds (0.5f);
 		animPlayingScript.gameStarted = false;
