@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// 001_part: shared race state, timer and rider.
+// Shared race state, timer and rider.
 public class Part1Tests : GameTest
 {
 	[Fact]
