@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// 002_part: the social and ad request bridge.
+// The social and ad request bridge.
 public class Part2Tests : GameTest
 {
 	[Fact]
