@@ -4,7 +4,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// 003_part: menu strings, bike colour, the legacy main menu and the language buttons.
+// Menu strings, bike colour, the legacy main menu and the language buttons.
 public class MenuTests : GameTest
 {
 	static Texture2D[] Pics(string name, int n) { return Enumerable.Range(0, n).Select(i => new Texture2D(name + i)).ToArray(); }

@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// 003_part: race start, HUD, result screen, position tracker and knock-out label.
+// Race start, HUD, result screen, position tracker and knock-out label.
 public class RaceHudTests : GameTest
 {
 	readonly AudioClip ting = new AudioClip("ting"), tong = new AudioClip("tong"), tick = new AudioClip("tick"), hit = new AudioClip("hit");

@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// 003_part: screen fitting, legacy menus, cameras, spinners, waypoints, wheels and small helpers.
+// Screen fitting, legacy menus, cameras, spinners, waypoints, wheels and small helpers.
 public class ScreenCameraTests : GameTest
 {
 	static GameObject Pic(string name, string texture = null)

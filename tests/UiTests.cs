@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// 003_part: UI buttons, sound, laps, the level carousel, stats labels and tap to resume.
+// UI buttons, sound, laps, the level carousel, stats labels and tap to resume.
 public class UiTests : GameTest
 {
 	static readonly AudioClip click = new AudioClip("click"), blast = new AudioClip("blast");
