@@ -4,7 +4,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// 004_part: preview, effects, sample-asset helpers, store and rate pop-ups, route progress.
+// Preview, effects, sample-asset helpers, store and rate pop-ups, route progress.
 public class RaceExtrasTests : GameTest
 {
 	[Fact]

@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// 004_part: the race (player bike, crash and respawn, checkpoints, setup, sounds, markers, rear view).
+// The race (player bike, crash and respawn, checkpoints, setup, sounds, markers, rear view).
 public class RaceTests : GameTest
 {
 	CarController ctl;
