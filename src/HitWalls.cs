@@ -84,7 +84,7 @@ public class HitWalls : MonoBehaviour {
 			shakeCamFlag = true;
 		} 
 	}
-	IEnumerator spawnnn()
+	IEnumerator respawnAfterDelay()
 	{
 					yield return new WaitForSeconds (2f);
 						respawnPlayerScript.respawn = true;
